@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+
+namespace ValmeNix.Core.Saving
+{
+    class DataFile
+    {
+        /// <summary>
+        /// MemoryStream z zawartoscia pliku
+        /// </summary>
+        internal MemoryStream stream { get; set; }
+
+        /// <summary>
+        /// Nazwa pliku z rozszerzeniem
+        /// </summary>
+        internal string FileName { get; set; }
+
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        /// <param name="FilePath"></param>
+        internal DataFile(string FilePath)
+        {
+            this.FileName = System.IO.Path.GetFileName(FilePath);
+            using (FileStream fileStream = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
+            {
+                //wczytana ilosc danych
+                Byte[] data = new Byte[fileStream.Length];
+                fileStream.Read(data, 0, (int)fileStream.Length);
+                this.stream = new MemoryStream();
+                stream.Write(data, 0, data.Length);
+                stream.Seek(0, SeekOrigin.Begin);
+            }
+        }
+    }
+}
