@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace Torretor.Tests
@@ -15,6 +16,13 @@ namespace Torretor.Tests
             Environment.SetEnvironmentVariable("APPDATA", Path.Combine(Root, "AppData"));
             Environment.SetEnvironmentVariable("Appdata", Path.Combine(Root, "AppData"));
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(Root, true);
+        }
+
+        /// <summary>Sets pl-PL on this thread, as Program.Main does, and makes the program's folders.</summary>
+        public static void StartAsProgram()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            ValmeNix.Core.DirectoryManager.Manager.RecreateDirectoryStructure();
         }
 
         public static string NewFolder()

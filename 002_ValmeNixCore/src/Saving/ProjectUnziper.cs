@@ -8,7 +8,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using ValmeNix.Core.DataModel.Project;
 using ValmeNix.Core.Logging;
 using ValmeNix.Core.DirectoryManager;
-using ValmeNix.Core.DataModel.CalcModel.Common;
+using Manager = ValmeNix.Core.DirectoryManager.Manager;
 using ValmeNix.Core.DataModel.CalcModel.KCS;
 using ValmeNix.Core.DataModel.CalcModel.PRC;
 using System.Data;

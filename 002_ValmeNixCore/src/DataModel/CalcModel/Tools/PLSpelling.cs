@@ -104,7 +104,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.Tools
         {
             if (number > 2)
                 return SpellNumber(number);
-            return FractionSpecial[number] + " ";
+            return FractionSpecial[number];
         }
 
         protected string SpellNumber(long number)
