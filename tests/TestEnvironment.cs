@@ -9,10 +9,13 @@ namespace Torretor.Tests
     /// </summary>
     internal static class TestEnvironment
     {
-        public static readonly string Root = Path.Combine(Path.GetTempPath(), "torretor-tests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "torretor-tests");
 
         static TestEnvironment()
         {
+            // The test host may end without running ProcessExit, so what a run left is removed here too.
+            if (Directory.Exists(Root))
+                Directory.Delete(Root, true);
             Environment.SetEnvironmentVariable("APPDATA", Path.Combine(Root, "AppData"));
             Environment.SetEnvironmentVariable("Appdata", Path.Combine(Root, "AppData"));
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(Root, true);

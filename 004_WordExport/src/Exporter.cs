@@ -5,6 +5,7 @@ using System.Reflection;
 
 using ValmeNix.Core.DataModel.Project;
 using ValmeNix.Core.DirectoryManager;
+using Manager = ValmeNix.Core.DirectoryManager.Manager;
 using ValmeNix.Core.Logging;
 
 using wd = Microsoft.Office.Interop.Word;
