@@ -5,7 +5,6 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using Telerik.WinControls.UI.Docking;
 using System.IO;
-using ValmeNix.Classes;
 using System.Drawing;
 using Telerik.Charting;
 using ValmeNix.Views;
@@ -13,13 +12,6 @@ using ValmeNix.Views.AuxiliaryForms;
 using ValmeNix.Views.Forms;
 using ValmeNix.Core.Logging;
 using System.Threading;
-using ValmeNix.Core.DataModel.Transactions;
-using ValmeNix.Core.DataModel.CompPairs;
-using ValmeNix.Core.DataModel.AppraisalType.PRC;
-using ValmeNix.Core.Tools;
-using ValmeNix.Core.DataModel.AppraisalType.KCS;
-using ValmeNix.Shared;
-using ValmeNix.Core.DataModel.CommonFactors;
 
 namespace ValmeNix
 {

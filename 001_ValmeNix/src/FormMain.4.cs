@@ -11,21 +11,17 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.Charting;
 using Telerik.Charting.Styles;
 
-using ValmeNix.Controllers;
 using ValmeNix.Core.DataModel.Project;
 using ValmeNix.Core;
 using ValmeNix.Core.DataModel.CalcModel;
 using ValmeNix.Core.DataModel.CalcModel.KCS;
 using ValmeNix.Core.DataModel.CalcModel.PRC;
-using ValmeNix.Core.ExportModels.Excel;
-using ValmeNix.Core.ExportModels.Word;
+using CharacteristicCalcPosition = ValmeNix.Core.DataModel.CalcModel.KCS.CharacteristicCalcPosition;
 using ValmeNix.Core.Logging;
-using ValmeNix.Core.Model;
 using ValmeNix.Properties;
 using ValmeNix.Views;
 using ValmeNix.Views.AuxiliaryForms;
@@ -414,13 +410,13 @@ namespace ValmeNix
 
                 // Copies the C values from the chosen source into the model before Calculate.
                 // Other source values leave the previous Cmin/Cavg/Cmax as they were.
-                if (activeProject.KCS.CParamSource == KCS_CParamSource.Table)
+                if (activeProject.KCS.CParamSource == KCS_CParamSource.FROM_TABLE)
                 {
                     activeProject.KCS.Cmin = activeProject.KCS_CminT;
                     activeProject.KCS.Cavg = activeProject.KCS_CavgT;
                     activeProject.KCS.Cmax = activeProject.KCS_CmaxT;
                 }
-                else if (activeProject.KCS.CParamSource == KCS_CParamSource.Manual)
+                else if (activeProject.KCS.CParamSource == KCS_CParamSource.MANUAL)
                 {
                     activeProject.KCS.Cmin = activeProject.KCS_CminM;
                     activeProject.KCS.Cavg = activeProject.KCS_CavgM;
@@ -489,17 +485,17 @@ namespace ValmeNix
             else if (activeProject.PRC.IsActive)
             {
                 Logger.GetLogger().Debug("Form Main - CalculateMethod - calculating PRC");
-                if (activeProject.PRC.CParamSource == PRC_CParamSource.TableAll)
+                if (activeProject.PRC.CParamSource == PRC_CParamSource.FROM_TABLE)
                 {
                     activeProject.PRC.Cmin = activeProject.PRC_CminT;
                     activeProject.PRC.Cmax = activeProject.PRC_CmaxT;
                 }
-                else if (activeProject.PRC.CParamSource == PRC_CParamSource.Manual)
+                else if (activeProject.PRC.CParamSource == PRC_CParamSource.MANUAL)
                 {
                     activeProject.PRC.Cmin = activeProject.PRC_CminM;
                     activeProject.PRC.Cmax = activeProject.PRC_CmaxM;
                 }
-                else if (activeProject.PRC.CParamSource == PRC_CParamSource.TableSelected)
+                else if (activeProject.PRC.CParamSource == PRC_CParamSource.FROM_SELECTED_TRANSACTIONS)
                 {
                     activeProject.PRC.Cmin = activeProject.PRC_CminS;
                     activeProject.PRC.Cmax = activeProject.PRC_CmaxS;

@@ -9,6 +9,7 @@ using ValmeNix.Core;
 using ValmeNix.Core.Logging;
 using ValmeNix.Core.DataModel.CalcModel.Tools;
 using ValmeNix.Views.AuxiliaryForms;
+using DirectoryManager = ValmeNix.Core.DirectoryManager;
 
 namespace ValmeNix
 {

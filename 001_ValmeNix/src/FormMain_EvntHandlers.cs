@@ -3,6 +3,8 @@ using System.Drawing;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
+using Telerik.WinControls.Enumerations;
+using DirectoryManager = ValmeNix.Core.DirectoryManager;
 using ValmeNix.Core.Logging;
 using ValmeNix.Core.DataModel.CalcModel.KCS;
 using System.IO;
@@ -11,7 +13,6 @@ using ValmeNix.Core.DataModel.Project;
 using System.Windows.Forms;
 using Telerik.WinControls.UI.Export;
 using ValmeNix.Core.DataModel.CalcModel.PRC;
-using ValmeNix.Core.DataProviders;
 using ValmeNix.Core.Saving;
 using ValmeNix.Core.DirectoryManager;
 using System.Linq;
@@ -36,7 +37,7 @@ namespace ValmeNix
                 // KCS model is not recalculated on a half-updated set of parameters;
                 // CalculateMethod then runs once after resume.
                 activeProject.KCS.SuspendCalculating();
-                activeProject.KCS.CParamSource = KCS_CParamSource.Manual;
+                activeProject.KCS.CParamSource = KCS_CParamSource.MANUAL;
                 activeProject.KCS.Cmin = activeProject.KCS_CminM;
                 activeProject.KCS.Cmax = activeProject.KCS_CmaxM;
                 activeProject.KCS.Cavg = activeProject.KCS_CavgM;
@@ -53,7 +54,7 @@ namespace ValmeNix
             if (rbKCS_FromTable.ToggleState == ToggleState.On)
             {
                 activeProject.KCS.SuspendCalculating();
-                activeProject.KCS.CParamSource = KCS_CParamSource.FromTable;
+                activeProject.KCS.CParamSource = KCS_CParamSource.FROM_TABLE;
                 activeProject.KCS.Cmin = activeProject.KCS_CminT;
                 activeProject.KCS.Cmax = activeProject.KCS_CmaxT;
                 activeProject.KCS.Cavg = activeProject.KCS_CavgT;
@@ -77,7 +78,7 @@ namespace ValmeNix
             if (rbPRC_FromSelected.ToggleState == ToggleState.On)
             {
                 activeProject.PRC.SuspendCalculating();
-                activeProject.PRC.CParamSource = PRC_CParamSource.FromSelected;
+                activeProject.PRC.CParamSource = PRC_CParamSource.FROM_SELECTED_TRANSACTIONS;
                 activeProject.PRC.Cmin = activeProject.PRC_CminS;
                 activeProject.PRC.Cmax = activeProject.PRC_CmaxS;
                 // As in KCS, writing these editors runs tbCMin_PRC/tbCMax_PRC_ValueChanged, which
@@ -92,7 +93,7 @@ namespace ValmeNix
             if (rbPRC_Manual.ToggleState == ToggleState.On)
             {
                 activeProject.PRC.SuspendCalculating();
-                activeProject.PRC.CParamSource = PRC_CParamSource.Manual;
+                activeProject.PRC.CParamSource = PRC_CParamSource.MANUAL;
                 activeProject.PRC.Cmin = activeProject.PRC_CminM;
                 activeProject.PRC.Cmax = activeProject.PRC_CmaxM;
                 tbCMin_PRC.Value = activeProject.PRC_CminM;
@@ -104,7 +105,7 @@ namespace ValmeNix
             if (rbPRC_FromTable.ToggleState == ToggleState.On)
             {
                 activeProject.PRC.SuspendCalculating();
-                activeProject.PRC.CParamSource = PRC_CParamSource.FromTable;
+                activeProject.PRC.CParamSource = PRC_CParamSource.FROM_TABLE;
                 activeProject.PRC.Cmin = activeProject.PRC_CminT;
                 activeProject.PRC.Cmax = activeProject.PRC_CmaxT;
                 tbCMin_PRC.Value = activeProject.PRC_CminT;
@@ -376,8 +377,8 @@ namespace ValmeNix
 
             //KCS
             //parameters
-            rbKCS_FromTable.ToggleState = (project.KCS.CParamSource == KCS_CParamSource.FromTable) ? ToggleState.On : ToggleState.Off;
-            rbKCS_Manual.ToggleState = (project.KCS.CParamSource == KCS_CParamSource.Manual) ? ToggleState.On : ToggleState.Off;
+            rbKCS_FromTable.ToggleState = (project.KCS.CParamSource == KCS_CParamSource.FROM_TABLE) ? ToggleState.On : ToggleState.Off;
+            rbKCS_Manual.ToggleState = (project.KCS.CParamSource == KCS_CParamSource.MANUAL) ? ToggleState.On : ToggleState.Off;
             // Setting the KCS radios runs ResetKCS_ToogleState. That recalculates from the stored
             // source values, so the editors and labels below are filled afterwards from the
             // resulting model state.
@@ -454,9 +455,9 @@ namespace ValmeNix
 
             //PRC
             //parameters
-            rbPRC_FromTable.ToggleState = (project.PRC.CParamSource == PRC_CParamSource.FromTable) ? ToggleState.On : ToggleState.Off;
-            rbPRC_FromSelected.ToggleState = (project.PRC.CParamSource == PRC_CParamSource.FromSelected) ? ToggleState.On : ToggleState.Off;
-            rbPRC_Manual.ToggleState = (project.PRC.CParamSource == PRC_CParamSource.Manual) ? ToggleState.On : ToggleState.Off;
+            rbPRC_FromTable.ToggleState = (project.PRC.CParamSource == PRC_CParamSource.FROM_TABLE) ? ToggleState.On : ToggleState.Off;
+            rbPRC_FromSelected.ToggleState = (project.PRC.CParamSource == PRC_CParamSource.FROM_SELECTED_TRANSACTIONS) ? ToggleState.On : ToggleState.Off;
+            rbPRC_Manual.ToggleState = (project.PRC.CParamSource == PRC_CParamSource.MANUAL) ? ToggleState.On : ToggleState.Off;
             rgbPRC_CParams.Enabled = rbPRC_Manual.IsChecked;
 
             //selected transactions

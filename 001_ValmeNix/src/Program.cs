@@ -5,6 +5,7 @@ using Telerik.WinControls;
 using System.ComponentModel;
 using System.Configuration.Install;
 using ValmeNix.Core;
+using DirectoryManager = ValmeNix.Core.DirectoryManager;
 
 namespace ValmeNix
 {

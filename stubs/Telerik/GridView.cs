@@ -6,10 +6,12 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using Telerik.WinControls.Data;
+using Telerik.WinControls;
 
 namespace Telerik.WinControls.UI
 {
@@ -25,6 +27,8 @@ namespace Telerik.WinControls.UI
             Width = 100;
             IsVisible = true;
             AllowFiltering = true;
+            AllowResize = true;
+            TextAlignment = ContentAlignment.MiddleLeft;
         }
 
         public string Name { get; set; }
@@ -44,6 +48,24 @@ namespace Telerik.WinControls.UI
         public Type DataType { get; set; }
 
         public string FormatString { get; set; }
+
+        public string DataEditFormatString { get; set; }
+
+        public ContentAlignment TextAlignment { get; set; }
+
+        public ContentAlignment HeaderTextAlignment { get; set; }
+
+        public bool WrapText { get; set; }
+
+        public bool AllowResize { get; set; }
+
+        public bool AutoEllipsis { get; set; }
+
+        public bool EnableExpressionEditor { get; set; }
+
+        public bool IsPinned { get; set; }
+
+        public PinnedColumnPosition PinPosition { get; set; }
 
         public GridViewTemplate OwnerTemplate { get; internal set; }
 
@@ -67,6 +89,12 @@ namespace Telerik.WinControls.UI
         public bool Contains(string name)
         {
             return this[name] != null;
+        }
+
+        public void AddRange(params GridViewDataColumn[] columns)
+        {
+            foreach (GridViewDataColumn column in columns)
+                Add(column);
         }
 
         public void Move(int oldIndex, int newIndex)
@@ -191,10 +219,17 @@ namespace Telerik.WinControls.UI
         {
             DataRow dataRow = DataBoundItem as DataRow;
             PropertyDescriptor property = Property(column);
+            object old = GetValue(column);
             if (dataRow != null && dataRow.Table.Columns.Contains(column.FieldName ?? ""))
-                dataRow[column.FieldName] = value == null ? DBNull.Value : ChangeType(value, dataRow.Table.Columns[column.FieldName].DataType);
+                value = value == null ? DBNull.Value : ChangeType(value, dataRow.Table.Columns[column.FieldName].DataType);
             else if (property != null)
-                property.SetValue(DataBoundItem, ChangeType(value, property.PropertyType));
+                value = ChangeType(value, property.PropertyType);
+            if (Equals(old, value))
+                return;
+            if (dataRow != null && dataRow.Table.Columns.Contains(column.FieldName ?? ""))
+                dataRow[column.FieldName] = value;
+            else if (property != null)
+                property.SetValue(DataBoundItem, value);
             else
                 values[column] = value;
             ViewTemplate.OnCellValueChanged(this, column);
@@ -225,6 +260,11 @@ namespace Telerik.WinControls.UI
         internal GridViewRowCollection(GridViewTemplate owner)
         {
             this.owner = owner;
+        }
+
+        public new void Add(GridViewRowInfo row)
+        {
+            base.Add(row);
         }
 
         public GridViewRowInfo NewRow()
@@ -293,8 +333,35 @@ namespace Telerik.WinControls.UI
             Rows = new GridViewRowCollection(this);
             FilterDescriptors = new FilterDescriptorCollection();
             FilterDescriptors.Changed += (s, e) => OnChanged();
+            SummaryRowsTop = new GridViewSummaryRowCollection(this);
+            SummaryRowsBottom = new GridViewSummaryRowCollection(this);
             AutoGenerateColumns = true;
+            AllowAddNewRow = AllowDeleteRow = AllowEditRow = EnableSorting = ShowRowHeaderColumn = true;
         }
+
+        public GridViewSummaryRowCollection SummaryRowsTop { get; private set; }
+
+        public GridViewSummaryRowCollection SummaryRowsBottom { get; private set; }
+
+        public bool AllowAddNewRow { get; set; }
+
+        public bool AllowDeleteRow { get; set; }
+
+        public bool AllowEditRow { get; set; }
+
+        public bool EnableSorting { get; set; }
+
+        public bool EnableFiltering { get; set; }
+
+        public bool ShowRowHeaderColumn { get; set; }
+
+        public bool AllowColumnChooser { get; set; }
+
+        public bool AllowCellContextMenu { get; set; }
+
+        public bool AllowDragToGroup { get; set; }
+
+        public SystemRowPosition AddNewRowPosition { get; set; }
 
         public event EventHandler Changed;
 
@@ -444,8 +511,12 @@ namespace Telerik.WinControls.UI
             return row.IsVisible;
         }
 
-        internal virtual void OnColumnsChanged()
+        internal event Action ColumnsChanged;
+
+        internal void OnColumnsChanged()
         {
+            if (ColumnsChanged != null)
+                ColumnsChanged();
             OnChanged();
         }
 
@@ -460,6 +531,35 @@ namespace Telerik.WinControls.UI
         {
             if (Changed != null)
                 Changed(this, EventArgs.Empty);
+        }
+
+        /// <summary>Aggregates a column over rows: "Min(col)", "Max(col)", "Avg(col)", "Sum(col)" or "Count(col)".</summary>
+        public object Evaluate(string expression, IEnumerable<GridViewRowInfo> rows)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(expression, @"^\s*(\w+)\((.+)\)\s*$");
+            GridViewDataColumn column = Columns[m.Groups[2].Value.Trim()];
+            return Aggregate((GridAggregateFunction)Enum.Parse(typeof(GridAggregateFunction), m.Groups[1].Value, true), column, rows);
+        }
+
+        internal static object Aggregate(GridAggregateFunction function, GridViewDataColumn column, IEnumerable<GridViewRowInfo> rows)
+        {
+            List<object> values = rows.Select(r => r.GetValue(column)).Where(v => v != null && !(v is DBNull)).ToList();
+            switch (function)
+            {
+                case GridAggregateFunction.Count: return values.Count;
+                case GridAggregateFunction.Sum: return values.Sum(v => Number(v));
+                case GridAggregateFunction.Avg: return values.Count == 0 ? null : (object)values.Average(v => Number(v));
+                case GridAggregateFunction.Min: return values.Count == 0 ? null : values.Min();
+                case GridAggregateFunction.Max: return values.Count == 0 ? null : values.Max();
+                case GridAggregateFunction.First: return values.FirstOrDefault();
+                case GridAggregateFunction.Last: return values.LastOrDefault();
+                default: return null;
+            }
+        }
+
+        private static double Number(object value)
+        {
+            return Convert.ToDouble(value, CultureInfo.CurrentCulture);
         }
 
         /// <summary>Writes the columns (name, width, visibility, order) and the filters to an XML file.</summary>
@@ -504,8 +604,85 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class MasterGridViewTemplate : GridViewTemplate
+    public class MasterGridViewTemplate : GridViewTemplate, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public enum PinnedColumnPosition { Left, Right }
+
+    public enum SystemRowPosition { Top, Bottom }
+
+    public enum GridViewAutoSizeColumnsMode { None, Fill }
+
+    public enum GridAggregateFunction { None, Count, Sum, Min, Max, Avg, First, Last }
+
+    public class GridViewSummaryItem
+    {
+        private string fieldName;
+
+        /// <summary>The column under which the summary is shown.</summary>
+        public string Name { get; set; }
+
+        /// <summary>The field that is aggregated; the column's own where none is set.</summary>
+        public string FieldName
+        {
+            get { return fieldName ?? Name; }
+            set { fieldName = value; }
+        }
+
+        public GridAggregateFunction Aggregate { get; set; }
+
+        public string FormatString { get; set; }
+    }
+
+    public class GridViewSummaryRowItem : Collection<GridViewSummaryItem>
+    {
+    }
+
+    public class GridViewSummaryRowCollection : Collection<GridViewSummaryRowItem>
+    {
+        private readonly GridViewTemplate owner;
+
+        internal GridViewSummaryRowCollection(GridViewTemplate owner)
+        {
+            this.owner = owner;
+        }
+
+        protected override void InsertItem(int index, GridViewSummaryRowItem item) { base.InsertItem(index, item); owner.OnChanged(); }
+
+        protected override void ClearItems() { base.ClearItems(); owner.OnChanged(); }
+    }
+
+    public class GridViewComboBoxColumn : GridViewDataColumn
+    {
+        public RadDropDownStyle DropDownStyle { get; set; }
+    }
+
+    public class GridViewCheckBoxColumn : GridViewDataColumn
+    {
+        public GridViewCheckBoxColumn()
+        {
+            DataType = typeof(bool);
+        }
+    }
+
+    public class GridViewDecimalColumn : GridViewDataColumn
+    {
+        public int DecimalPlaces { get; set; }
+
+        public decimal Step { get; set; }
+
+        public bool ThousandsSeparator { get; set; }
+    }
+
+    public class GridViewMaskBoxColumn : GridViewDataColumn
+    {
+        public MaskType MaskType { get; set; }
+
+        public string Mask { get; set; }
     }
 
     public class GridViewTextBoxColumn : GridViewDataColumn

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ValmeNix.Core.Errors;
 using ValmeNix.Core.Logging;
 using Telerik.WinControls.UI;
 
