@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ValmeNix;
+using ValmeNix.Views.AuxiliaryForms;
 
 namespace Torretor.Tests
 {
@@ -41,7 +42,7 @@ namespace Torretor.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f) && !(f is FormProgress));
                 if (dialog == null || script.Count == 0)
                     return;
                 seen.Add(dialog);
@@ -77,9 +78,41 @@ namespace Torretor.Tests
             }
         }
 
+        /// <summary>A field or property of a window, as the window itself holds it.</summary>
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public;
+            FieldInfo field = owner.GetType().GetField(name, flags);
+            return (T)(field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name, flags).GetValue(owner, null));
+        }
+
+        /// <summary>The text a grid shows in a cell of one of its lines (filtering row, summaries, rows).</summary>
+        public static string Shown(Telerik.WinControls.UI.RadGridView grid, int line, string column)
+        {
+            DataGridView display = (DataGridView)grid.Controls[0];
+            return Convert.ToString(display.Rows[line].Cells[grid.Columns[column].Index].FormattedValue);
+        }
+
+        /// <summary>Types a value into a cell of the grid's filtering row.</summary>
+        public static void TypeFilter(Telerik.WinControls.UI.RadGridView grid, string column, string text)
+        {
+            DataGridView display = (DataGridView)grid.Controls[0];
+            display.CurrentCell = display[grid.Columns[column].Index, 0];
+            display.BeginEdit(true);
+            display.EditingControl.Text = text;
+            display.EndEdit();
+            Pump();
+        }
+
+        /// <summary>Edits a cell of the grid the way a user does: selects it, opens its editor, types and confirms.</summary>
+        public static void TypeCell(Telerik.WinControls.UI.RadGridView grid, int row, string column, string text)
+        {
+            grid.CurrentRow = grid.Rows[row];
+            grid.CurrentColumn = grid.Columns[column];
+            grid.BeginEdit();
+            grid.ActiveEditor.EditorElement.GetType().GetProperty("Text").SetValue(grid.ActiveEditor.EditorElement, text, null);
+            grid.EndEdit();
+            Pump();
         }
 
         public static object Call(object owner, string name, params object[] arguments)

@@ -454,19 +454,19 @@ namespace ValmeNix
                     string PriceColumnName = null;
                     DataTable dt = null;
                     // The import runs on a worker thread while ProgressForm.ShowDialog blocks this
-                    // thread; PriceColumnName and dt are read only after the dialog returns, so
-                    // they stay null if the dialog closes before the thread has assigned them.
+                    // thread; PriceColumnName and dt are read only after the dialog returns. The
+                    // thread starts once the form is shown and closes it when the import has ended.
                     var thread = new Thread(() =>
                     {
                         ExcelImp.StartImport();
                         PriceColumnName = ExcelImp.PriceColumnName;
                         dt = ExcelImp.Dt;
+                        ProgressForm.BeginInvoke(new Action(ProgressForm.Close));
                     });
-                    thread.Start();
+                    ProgressForm.Shown += (s, e) => thread.Start();
 
-                    // This call blocks until the progress form is closed, and the code after it
-                    // assumes the import has finished by then; the thread is never joined, so that
-                    // ordering depends on when the form closes.
+                    // This call blocks until the import thread closes the progress form, so the
+                    // code after it runs once the import has finished.
                     ProgressForm.ShowDialog();
 
                     activeProject.PriceColumnName = PriceColumnName;
