@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -46,7 +47,9 @@ namespace Torretor.Tests
                 if (dialog == null || script.Count == 0)
                     return;
                 seen.Add(dialog);
+                timer.Stop();
                 script.Dequeue()(dialog);
+                timer.Start();
             };
             timer.Start();
             try
@@ -60,6 +63,15 @@ namespace Torretor.Tests
             }
             if (script.Count > 0)
                 throw new InvalidOperationException(script.Count + " expected window(s) did not open");
+        }
+
+        /// <summary>Double-clicks an item of a list as a user does.</summary>
+        public static void DoubleClick(ListBox list, int index)
+        {
+            list.SelectedIndex = index;
+            Rectangle item = list.GetItemRectangle(index);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, item.X + 2, item.Y + 2, 0) });
         }
 
         /// <summary>Clicks the button of a window that shows this text.</summary>

@@ -674,7 +674,12 @@ namespace Telerik.WinControls.UI
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
+            Format(e);
             base.OnCellFormatting(e);
+        }
+
+        private void Format(DataGridViewCellFormattingEventArgs e)
+        {
             GridViewDataColumn column = Column(e.ColumnIndex);
             if (column == null || e.RowIndex < 0 || e.RowIndex >= lines.Count || column is GridViewCheckBoxColumn)
                 return;
