@@ -105,6 +105,23 @@ namespace Torretor.Tests
             return Convert.ToString(display.Rows[line].Cells[grid.Columns[column].Index].FormattedValue);
         }
 
+        /// <summary>Clicks a cell of a grid that shows its rows from the first line on.</summary>
+        public static void ClickCell(Telerik.WinControls.UI.RadGridView grid, int row, string column)
+        {
+            DataGridView display = (DataGridView)grid.Controls[0];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(display, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+            Pump();
+        }
+
+        /// <summary>Picks an item of the drop-down list that the grid's editor shows.</summary>
+        public static void Pick(Telerik.WinControls.UI.RadGridView grid, string item)
+        {
+            ComboBox list = ((Control)grid.Controls[0]).Controls.OfType<ComboBox>().Single();
+            list.SelectedIndex = list.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(item);
+            Pump();
+        }
+
         /// <summary>Types a value into a cell of the grid's filtering row.</summary>
         public static void TypeFilter(Telerik.WinControls.UI.RadGridView grid, string column, string text)
         {

@@ -176,6 +176,8 @@ namespace Telerik.WinControls.UI
         internal void Hide()
         {
             Control control = EditorElement.HostControl;
+            if (control is ComboBox)
+                ((ComboBox)control).DroppedDown = false;
             if (control.Parent != null)
                 control.Parent.Controls.Remove(control);
         }

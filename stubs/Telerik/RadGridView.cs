@@ -756,7 +756,7 @@ namespace Telerik.WinControls.UI
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
-            if (syncing || CurrentCell == null || CurrentCell.RowIndex >= lines.Count)
+            if (syncing || grid.ActiveEditor != null || CurrentCell == null || CurrentCell.RowIndex >= lines.Count)
                 return;
             KeyValuePair<Kind, object> line = lines[CurrentCell.RowIndex];
             if (line.Key == Kind.Data)
