@@ -11,6 +11,11 @@ namespace Torretor.Tests
 {
     public class CalculationTests
     {
+        public CalculationTests()
+        {
+            TestEnvironment.StartAsProgram();
+        }
+
         private static KCSMethod Kcs()
         {
             KCSMethod kcs = new KCSMethod { Cmin = 800, Cavg = 1000, Cmax = 1200 };

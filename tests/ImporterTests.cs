@@ -10,6 +10,11 @@ namespace Torretor.Tests
 {
     public class ImporterTests
     {
+        public ImporterTests()
+        {
+            TestEnvironment.StartAsProgram();
+        }
+
         internal static readonly string Data = Path.Combine(Path.GetDirectoryName(typeof(ImporterTests).Assembly.Location), "Data");
 
         [Theory]

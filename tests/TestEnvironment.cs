@@ -18,6 +18,8 @@ namespace Torretor.Tests
                 Directory.Delete(Root, true);
             Environment.SetEnvironmentVariable("APPDATA", Path.Combine(Root, "AppData"));
             Environment.SetEnvironmentVariable("Appdata", Path.Combine(Root, "AppData"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "Home"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "Home"));
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(Root, true);
         }
 

@@ -122,6 +122,18 @@ namespace Torretor.Tests
             Pump();
         }
 
+        /// <summary>Ticks or clears a check box cell of a grid whose rows start at its first line.</summary>
+        public static void Tick(Telerik.WinControls.UI.RadGridView grid, int row, string column, bool value)
+        {
+            DataGridView display = (DataGridView)grid.Controls[0];
+            display.CurrentCell = display[grid.Columns[column].Index, row];
+            display.BeginEdit(false);
+            ((DataGridViewCheckBoxCell)display.CurrentCell).EditingCellFormattedValue = value;
+            display.NotifyCurrentCellDirty(true);
+            display.EndEdit();
+            Pump();
+        }
+
         /// <summary>Types a value into a cell of the grid's filtering row.</summary>
         public static void TypeFilter(Telerik.WinControls.UI.RadGridView grid, string column, string text)
         {

@@ -224,6 +224,8 @@ namespace Telerik.WinControls.UI
                 value = value == null ? DBNull.Value : ChangeType(value, dataRow.Table.Columns[column.FieldName].DataType);
             else if (property != null)
                 value = ChangeType(value, property.PropertyType);
+            else if (column.DataType != null)
+                value = ChangeType(value, column.DataType);
             if (Equals(old, value))
                 return;
             if (dataRow != null && dataRow.Table.Columns.Contains(column.FieldName ?? ""))

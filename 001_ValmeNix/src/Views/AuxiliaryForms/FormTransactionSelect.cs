@@ -92,13 +92,13 @@ namespace ValmeNix.Views.AuxiliaryForms
                 // hidden by its filtering or grouping are not offered here.
                 foreach (GridViewRowInfo row in template.ChildRows)
                 {
-                    // Values are copied by cell index, so the template's column order must match
-                    // this grid's, checkbox column first; a template without the checkbox column
-                    // shifts every value one column left.
+                    // Values are copied by column name, so each lands in this grid's column of the
+                    // same name whatever the template's column order; the checkbox column is set
+                    // below.
                     Object[] rowObj = new Object[row.Cells.Count];
                     for (Int32 i = 0; i < row.Cells.Count; i++)
                     {
-                        rowObj[i] = row.Cells[i].Value;
+                        rowObj[i] = row.Cells[dgv.Columns[i].Name].Value;
                     }
 
                     GridViewRowInfo newRow = dgv.Rows[dgv.Rows.Add(rowObj)];
