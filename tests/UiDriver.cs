@@ -74,6 +74,13 @@ namespace Torretor.Tests
                 .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, item.X + 2, item.Y + 2, 0) });
         }
 
+        /// <summary>Types a file name into an open or save dialog and confirms it.</summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            Controls(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Controls(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        }
+
         /// <summary>Clicks the button of a window that shows this text.</summary>
         public static void Click(Form dialog, string text)
         {

@@ -342,7 +342,9 @@ namespace ValmeNix
 
         private void LoadPriceCorrections()
         {
-            if (dgvPRCCorrections == null)
+            // A project opened or created after a PRC valuation may have no transactions while the
+            // previous corrections grid is still there.
+            if (dgvPRCCorrections == null || activeProject.PRC.Transactions == null)
             {
                 return;
             }

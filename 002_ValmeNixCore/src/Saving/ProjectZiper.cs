@@ -260,6 +260,8 @@ namespace ValmeNix.Core.Saving
 
             //spakuj dane do katalog tymczasowy
             project.LastModificationDate = DateTime.Now;
+            project.ProjectFilePath = sfd.FileName;
+            project.ProjectName = new FileInfo(sfd.FileName).Name;
 
 
             //-----------------------------------
@@ -318,8 +320,6 @@ namespace ValmeNix.Core.Saving
 
             Logger.GetLogger().Debug("Project zipper zipping project", null);
             //zapakuj to w plik zip
-            project.ProjectFilePath = sfd.FileName;
-            project.ProjectName = new FileInfo(sfd.FileName).Name;
             using (ZipPackage package = ZipPackage.Create(sfd.OpenFile()))
             {
                 string[] tempFiles = Directory.GetFiles(tempDir);
