@@ -39,14 +39,21 @@ namespace Torretor.Tests
         public static void WithDialogs(Action action, params Action<Form>[] steps)
         {
             Queue<Action<Form>> script = new Queue<Action<Form>>(steps);
+            string unexpected = null;
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f) && !(f is FormProgress));
-                if (dialog == null || script.Count == 0)
+                if (dialog == null)
                     return;
                 seen.Add(dialog);
+                if (script.Count == 0)
+                {
+                    unexpected = dialog.Text;
+                    dialog.Close();
+                    return;
+                }
                 timer.Stop();
                 script.Dequeue()(dialog);
                 timer.Start();
@@ -63,6 +70,8 @@ namespace Torretor.Tests
             }
             if (script.Count > 0)
                 throw new InvalidOperationException(script.Count + " expected window(s) did not open");
+            if (unexpected != null)
+                throw new InvalidOperationException("An unexpected window opened: " + unexpected);
         }
 
         /// <summary>Double-clicks an item of a list as a user does.</summary>

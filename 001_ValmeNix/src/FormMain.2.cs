@@ -326,6 +326,7 @@ namespace ValmeNix
         {
            
             new SettingsForm().ShowDialog();
+            cbPRC_EvaluateAtOnce.Checked = Properties.Settings.Default.FastMarks;
         }
 
         /// <summary>
