@@ -23,7 +23,11 @@ namespace Torretor.Tests
             Characteristic state = new Characteristic("Stan", 0.4, 2);
             state.Marks.Marks.AddRange(new[] { new Mark("słaby", 0), new Mark("średni", 0.5), new Mark("dobry", 1) });
             List<CharacteristicsSet> before = Manager.GetManager().CharacteristicsSets;
-            Manager.GetManager().SetCharacteristicsSets(new List<CharacteristicsSet> { new CharacteristicsSet("Mieszkania", 1) { Characteristics = { location, state } } });
+            Manager.GetManager().SetCharacteristicsSets(new List<CharacteristicsSet>
+            {
+                new CharacteristicsSet("Mieszkania", 1) { Characteristics = { location, state } },
+                new CharacteristicsSet("Bez cech aktywnych", 2) { Characteristics = { new Characteristic("Piętro", 1, 0) } }
+            });
             Manager.GetManager().Save();
             return before;
         }
@@ -44,6 +48,16 @@ namespace Torretor.Tests
                 {
                     TransactionsTests.Import(form);
                     UiDriver.Field<RadRadioButtonElement>(form, "rbKCSMethod").PerformClick();
+                    UiDriver.WithDialogs(UiDriver.Field<System.Windows.Forms.Button>(form, "btCharacteristicSetSelect_KCS").PerformClick, select =>
+                    {
+                        UiDriver.Controls(select).OfType<RadListView>().Single().SelectedIndex = 1;
+                        UiDriver.Click(select, "Wybierz");
+                    }, refused =>
+                    {
+                        Assert.StartsWith("W wybranym zestawie cech nie zdefiniowano cech", ((RadMessageBoxForm)refused).MessageText);
+                        UiDriver.Click(refused, "OK");
+                    });
+                    Assert.Empty(UiDriver.Field<RadGridView>(form, "dgvKCS").Rows);
                     UiDriver.WithDialogs(UiDriver.Field<System.Windows.Forms.Button>(form, "btCharacteristicSetSelect_KCS").PerformClick, ChooseSet);
                     RadGridView grid = UiDriver.Field<RadGridView>(form, "dgvKCS");
                     UiDriver.ClickCell(grid, 0, "C4");

@@ -59,6 +59,8 @@ namespace Torretor.Tests
                     expected.Calculate();
 
                     Assert.Equal(0.3, project.PRC.Transactions[0].CalcPositions[1].characteristicForce);
+                    Assert.Equal(System.Drawing.Color.Red, UiDriver.Field<RadLabel>(form, "lbPRCCharacteristicsWeightSUM").ForeColor);
+                    Assert.Equal(Telerik.WinControls.ElementVisibility.Visible, UiDriver.Field<RadLabelElement>(form, "lbCharacteristicsSumWarning").Visibility);
                     RadGridView corrections = UiDriver.Field<RadGridView>(form, "dgvPRCCorrections");
                     Assert.Equal(new object[] { "A", (a.PriceCorrected - 5200.5).ToString("N2") }, new[] { corrections.Rows[0].Cells["corC1"].Value, corrections.Rows[0].Cells["corC2"].Value });
                     Assert.Equal(string.Format("Wx-{0}={0}+{1}={2}", 5200.5.ToString("N2"), (a.PriceCorrected - 5200.5).ToString("N2"), a.PriceCorrected.ToString("N2")), corrections.Rows[0].Cells["corC3"].Value);

@@ -20,6 +20,8 @@ namespace Torretor.Tests
             Environment.SetEnvironmentVariable("Appdata", Path.Combine(Root, "AppData"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "Home"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "Home"));
+            // The program's log folder exists from its second start on; the tests start there.
+            Directory.CreateDirectory(Path.Combine(Root, "AppData", "Torretor", "v2.0", "Logs"));
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(Root, true);
         }
 

@@ -13,8 +13,6 @@ namespace Telerik.WinControls.Data
 
     public class FilterDescriptor
     {
-        public FilterDescriptor() { }
-
         public FilterDescriptor(string propertyName, FilterOperator filterOperator, object value)
         {
             PropertyName = propertyName;
@@ -53,7 +51,7 @@ namespace Telerik.WinControls.Data
         }
 
         /// <summary>True where a row whose cell holds this value passes the filter.</summary>
-        public bool Matches(object cell)
+        internal bool Matches(object cell)
         {
             if (Operator == FilterOperator.None || Value == null && Operator != FilterOperator.IsNull && Operator != FilterOperator.IsNotNull)
                 return true;

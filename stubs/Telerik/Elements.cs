@@ -252,8 +252,6 @@ namespace Telerik.WinControls
         {
             container.Add(this);
         }
-
-        public int Radius { get; set; }
     }
 
     public class LightVisualElement : RadElement

@@ -67,7 +67,7 @@ namespace Telerik.WinControls.UI
 
         public PinnedColumnPosition PinPosition { get; set; }
 
-        public GridViewTemplate OwnerTemplate { get; internal set; }
+        internal GridViewTemplate OwnerTemplate { get; set; }
 
         public int Index { get { return OwnerTemplate == null ? -1 : OwnerTemplate.Columns.IndexOf(this); } }
     }
@@ -189,9 +189,9 @@ namespace Telerik.WinControls.UI
             DataBoundItem = dataBoundItem;
         }
 
-        public GridViewTemplate ViewTemplate { get; private set; }
+        internal GridViewTemplate ViewTemplate { get; private set; }
 
-        public object DataBoundItem { get; private set; }
+        internal object DataBoundItem { get; private set; }
 
         public object Tag { get; set; }
 
@@ -337,7 +337,6 @@ namespace Telerik.WinControls.UI
             FilterDescriptors.Changed += (s, e) => OnChanged();
             SummaryRowsTop = new GridViewSummaryRowCollection(this);
             SummaryRowsBottom = new GridViewSummaryRowCollection(this);
-            AutoGenerateColumns = true;
             AllowAddNewRow = AllowDeleteRow = AllowEditRow = EnableSorting = ShowRowHeaderColumn = true;
         }
 
@@ -375,8 +374,6 @@ namespace Telerik.WinControls.UI
 
         public FilterDescriptorCollection FilterDescriptors { get; private set; }
 
-        public bool AutoGenerateColumns { get; set; }
-
         /// <summary>The rows left by the filters, in order.</summary>
         public IList<GridViewRowInfo> ChildRows
         {
@@ -394,7 +391,7 @@ namespace Telerik.WinControls.UI
                 dataSource = value;
                 if (Table != null)
                     Table.RowDeleted += TableRowDeleted;
-                if (value != null && AutoGenerateColumns)
+                if (value != null)
                     GenerateColumns();
                 Rows.Load(Items().Select(item => new GridViewRowInfo(this, item)).ToList());
                 OnChanged();
@@ -502,7 +499,7 @@ namespace Telerik.WinControls.UI
                 Rows.Remove(row);
         }
 
-        public bool PassesFilters(GridViewRowInfo row)
+        internal bool PassesFilters(GridViewRowInfo row)
         {
             foreach (FilterDescriptor filter in FilterDescriptors)
             {

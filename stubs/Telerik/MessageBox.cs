@@ -72,11 +72,8 @@ namespace Telerik.WinControls
             }
             Controls.Add(label);
             Controls.Add(panel);
-            MessageIcon = icon;
             MessageText = label.Text;
         }
-
-        public RadMessageIcon MessageIcon { get; private set; }
 
         public string MessageText { get; private set; }
 

@@ -92,7 +92,7 @@ namespace Microsoft.Office.Interop.Word
 
         internal ApplicationClass Application { get; private set; }
 
-        public string FullName { get; private set; }
+        internal string FullName { get; private set; }
 
         internal string Html { get; private set; }
 
