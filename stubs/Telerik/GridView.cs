@@ -445,8 +445,7 @@ namespace Telerik.WinControls.UI
             IList list = List;
             if (list == null)
                 return null;
-            Type itemType = list.GetType().GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))
-                .Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+            Type itemType = ItemType(list);
             if (itemType != null)
                 return TypeDescriptor.GetProperties(itemType);
             return list.Count > 0 ? TypeDescriptor.GetProperties(list[0]) : null;
@@ -475,7 +474,7 @@ namespace Telerik.WinControls.UI
         private static Type ItemType(IList list)
         {
             return list.GetType().GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))
-                .Select(i => i.GetGenericArguments()[0]).First();
+                .Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
         }
 
         internal void OnRowRemoved(GridViewRowInfo row)

@@ -583,9 +583,19 @@ namespace Telerik.WinControls.UI
             Invalidate();
         }
 
+        private int FirstVisibleColumn
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).DefaultIfEmpty(-1).First(); }
+        }
+
+        private int LineOf(GridViewRowInfo row)
+        {
+            return lines.FindIndex(l => l.Key == Kind.Data && l.Value == row);
+        }
+
         internal void ShowCurrent()
         {
-            int line = lines.FindIndex(l => l.Key == Kind.Data && l.Value == grid.CurrentRow);
+            int line = LineOf(grid.CurrentRow);
             int column = grid.CurrentColumn == null ? -1 : grid.CurrentColumn.Index;
             if (line < 0 && !syncing)
                 ClearSelection();
@@ -595,7 +605,7 @@ namespace Telerik.WinControls.UI
             try
             {
                 if (column < 0 || !Columns[column].Visible)
-                    column = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).DefaultIfEmpty(-1).First();
+                    column = FirstVisibleColumn;
                 if (column >= 0 && line < RowCount && (CurrentCell == null || CurrentCell.RowIndex != line || CurrentCell.ColumnIndex != column))
                     CurrentCell = this[column, line];
             }
@@ -622,7 +632,7 @@ namespace Telerik.WinControls.UI
 
         internal void Host(Control control, GridViewRowInfo row, GridViewDataColumn column)
         {
-            int line = lines.FindIndex(l => l.Key == Kind.Data && l.Value == row);
+            int line = LineOf(row);
             Rectangle bounds = line < 0 ? Rectangle.Empty : GetCellDisplayRectangle(column.Index, line, false);
             control.Bounds = bounds;
             if (control.Tag == null)
@@ -654,7 +664,7 @@ namespace Telerik.WinControls.UI
                     FilterDescriptor filter = grid.FilterDescriptors.FirstOrDefault(f => f.PropertyName == column.Name);
                     return filter == null ? string.Empty : RadGridView.Format(filter.Value, null);
                 default:
-                    return columnIndex == Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).FirstOrDefault()
+                    return columnIndex == FirstVisibleColumn
                         ? LocalizationProvider<RadGridLocalizationProvider>.CurrentProvider.GetLocalizedString(RadGridStringId.AddNewRowString) : string.Empty;
             }
         }
