@@ -195,11 +195,27 @@ namespace Telerik.WinControls.UI
             get { return value; }
             set
             {
-                Text = MaskType == MaskType.Numeric && value != null && !(value is string)
-                    ? Convert.ToDouble(value, CultureInfo.CurrentCulture).ToString(Mask, CultureInfo.CurrentCulture)
-                    : Convert.ToString(value, CultureInfo.CurrentCulture);
+                // The value that the box holds, written back while it is typed in, leaves the text as typed.
+                if (Focused && Equals(Parse(Format(value)), this.value))
+                    return;
+                Text = Format(value);
                 Commit();
             }
+        }
+
+        private string Format(object value)
+        {
+            return MaskType == MaskType.Numeric && value != null && !(value is string)
+                ? Convert.ToDouble(value, CultureInfo.CurrentCulture).ToString(Mask, CultureInfo.CurrentCulture)
+                : Convert.ToString(value, CultureInfo.CurrentCulture);
+        }
+
+        private object Parse(string text)
+        {
+            double number;
+            if (MaskType != MaskType.Numeric)
+                return text;
+            return double.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number) ? number : 0.0;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -209,12 +225,16 @@ namespace Telerik.WinControls.UI
                 Commit();
         }
 
+        /// <summary>What was typed is shown formatted once the box is left.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            Text = Format(value);
+        }
+
         private void Commit()
         {
-            object parsed = Text;
-            double number;
-            if (MaskType == MaskType.Numeric)
-                parsed = double.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out number) ? number : 0.0;
+            object parsed = Parse(Text);
             if (Equals(parsed, value))
                 return;
             value = parsed;

@@ -57,7 +57,7 @@ namespace Telerik.WinControls.UI
         public RadTextBoxItem TextBoxItem { get; private set; }
     }
 
-    /// <summary>A numeric text box element: Value is the number typed, or that number / 100 for a percent ("P") mask.</summary>
+    /// <summary>A numeric text box element: Value is the number typed.</summary>
     public class RadMaskedEditBoxElement : RadTextBoxElement
     {
         public MaskType MaskType { get; set; }
@@ -71,7 +71,7 @@ namespace Telerik.WinControls.UI
                 double number;
                 if (MaskType != MaskType.Numeric || !double.TryParse(Text.Replace("%", "").Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out number))
                     return Text;
-                return Mask != null && Mask.StartsWith("P") ? number / 100 : number;
+                return number;
             }
             set { Text = Convert.ToString(value, CultureInfo.CurrentCulture); }
         }
@@ -202,14 +202,28 @@ namespace Telerik.WinControls.UI
         }
     }
 
+    /// <summary>Edits a mask box column's cell; under a percent ("P") mask the cell holds a fraction and the box shows it × 100.</summary>
     public class RadMaskedEditBoxEditor : BaseGridEditor
     {
         public RadMaskedEditBoxElement MaskTextBox { get { return (RadMaskedEditBoxElement)EditorElement; } }
 
         public override object Value
         {
-            get { return MaskTextBox.Value; }
-            set { MaskTextBox.Value = value; }
+            get
+            {
+                object value = MaskTextBox.Value;
+                return Percent && value is double ? (double)value / 100 : value;
+            }
+            set { MaskTextBox.Value = Percent && value is double ? (double)value * 100 : value; }
+        }
+
+        private bool Percent
+        {
+            get
+            {
+                GridViewMaskBoxColumn column = ((GridCellElement)OwnerElement).ColumnInfo as GridViewMaskBoxColumn;
+                return column != null && column.Mask != null && column.Mask.StartsWith("P");
+            }
         }
 
         public override void BeginEdit()

@@ -560,12 +560,13 @@ namespace Telerik.WinControls.UI
             return Convert.ToDouble(value, CultureInfo.CurrentCulture);
         }
 
-        /// <summary>Writes the columns (name, width, visibility, order) and the filters to an XML file.</summary>
+        /// <summary>Writes the columns (name, width, visibility, filtering, order) and the filters to an XML file.</summary>
         public void SaveLayout(string fileName)
         {
             new XDocument(new XElement("RadGridView",
                 new XElement("Columns", Columns.Select(c => new XElement("Column",
-                    new XAttribute("Name", c.Name ?? ""), new XAttribute("Width", c.Width), new XAttribute("IsVisible", c.IsVisible)))),
+                    new XAttribute("Name", c.Name ?? ""), new XAttribute("Width", c.Width), new XAttribute("IsVisible", c.IsVisible),
+                    new XAttribute("AllowFiltering", c.AllowFiltering)))),
                 new XElement("FilterDescriptors", FilterDescriptors.Select(f => new XElement("FilterDescriptor",
                     new XAttribute("PropertyName", f.PropertyName ?? ""), new XAttribute("Operator", f.Operator),
                     new XAttribute("IsFilterEditor", f.IsFilterEditor),
@@ -585,6 +586,7 @@ namespace Telerik.WinControls.UI
                     continue;
                 column.Width = (int)c.Attribute("Width");
                 column.IsVisible = (bool)c.Attribute("IsVisible");
+                column.AllowFiltering = (bool)c.Attribute("AllowFiltering");
                 if (column.Index != index)
                     Columns.Move(column.Index, index);
                 index++;

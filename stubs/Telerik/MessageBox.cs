@@ -57,11 +57,9 @@ namespace Telerik.WinControls
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Padding = new Padding(12);
 
-            Label label = new Label { AutoSize = true, MaximumSize = new Size(480, 0), Text = PlainText(text), Dock = DockStyle.Top };
+            Label label = new Label { Text = PlainText(text), Dock = DockStyle.Top };
             FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 12, 0, 0) };
             foreach (DialogResult result in Results(buttons))
             {
@@ -73,6 +71,9 @@ namespace Telerik.WinControls
             Controls.Add(label);
             Controls.Add(panel);
             MessageText = label.Text;
+            // A self-sizing form collapses under Mono, so the box is sized to its text (480 px wide at most) and buttons.
+            label.Size = TextRenderer.MeasureText(label.Text, label.Font, new Size(480, int.MaxValue), TextFormatFlags.WordBreak);
+            ClientSize = new Size(Math.Max(label.Width, panel.PreferredSize.Width) + Padding.Horizontal, label.Height + panel.PreferredSize.Height + Padding.Vertical);
         }
 
         public string MessageText { get; private set; }

@@ -638,6 +638,8 @@ namespace Telerik.WinControls.UI
             if (control.Tag == null)
             {
                 control.Tag = grid;
+                // Enter and Escape go to the editor, not to the grid's own row navigation.
+                control.PreviewKeyDown += (s, e) => e.IsInputKey |= e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape;
                 control.KeyDown += (s, e) =>
                 {
                     if (e.KeyCode == Keys.Enter) grid.EndEdit();
@@ -756,10 +758,11 @@ namespace Telerik.WinControls.UI
             else action();
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        /// <summary>A tick reaches the grid at once (Mono reports no dirty cell for it).</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
+            base.OnCellContentClick(e);
+            if (IsCurrentCellInEditMode && CurrentCell is DataGridViewCheckBoxCell)
                 CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
