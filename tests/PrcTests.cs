@@ -68,6 +68,13 @@ namespace Torretor.Tests
                     Assert.Equal(expected.Result.ToString("N2"), results.Rows[0].Cells["C2"].Value);
                     Assert.Equal(expected.ResultLiteraly, results.Rows[2].Cells["C2"].Value);
 
+                    // A cancelled set choice leaves the calculation on: a new K is valued at once.
+                    UiDriver.WithDialogs(UiDriver.Field<Button>(form, "btCharacteristicSetSelect_PRC").PerformClick, set => UiDriver.Click(set, "Anuluj"));
+                    UiDriver.Field<RadSpinEditor>(form, "tbPRC_KCoefficient").Value = 1.1m;
+                    expected.KCoefficient = 1.1;
+                    expected.Calculate();
+                    Assert.Equal(expected.Result.ToString("N2"), results.Rows[0].Cells["C2"].Value);
+
                     UiDriver.Field<RadCheckBox>(form, "cbPRC_EvaluateAtOnce").Checked = true;
                     UiDriver.ClickCell(grids[1], 1, "C4");
                     UiDriver.Pick(grids[1], "dobry");

@@ -53,6 +53,7 @@ namespace ValmeNix
             // Copy selected rows to SelectedTransaction
             if (f.SelectedTransactionIDs.Count == 0)
             {
+                ResumeCalculating();
                 return;
             }
 
@@ -488,6 +489,7 @@ namespace ValmeNix
             var ff = new FormCharacteristicSetSelect(chManager.CharacteristicsSets);
             if (ff.ShowDialog() != DialogResult.OK)
             {
+                ResumeCalculating();
                 return;
             }
             // A set is refused if none of its characteristics has Index above 0, since no

@@ -82,8 +82,8 @@ namespace ValmeNix
                 activeProject.PRC.Cmin = activeProject.PRC_CminS;
                 activeProject.PRC.Cmax = activeProject.PRC_CmaxS;
                 // As in KCS, writing these editors runs tbCMin_PRC/tbCMax_PRC_ValueChanged, which
-                // overwrite PRC_CminM/PRC_CmaxM with the selected-source values and rebuild the
-                // PRC grids.
+                // overwrite PRC_CminM/PRC_CmaxM with the selected-source values; the PRC grids are
+                // refreshed once the new values are calculated, at the end.
                 tbCMin_PRC.Value = activeProject.PRC_CminS;
                 tbCMax_PRC.Value = activeProject.PRC_CmaxS;
                 activeProject.PRC.ResumeCalculating();
@@ -114,6 +114,7 @@ namespace ValmeNix
                 this.CalculateMethod();
                 this.rgbPRC_CParams.Enabled = false;
             }
+            this.UpdatePRCGrids();
         }
         #endregion
 
