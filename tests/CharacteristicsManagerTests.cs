@@ -93,7 +93,17 @@ namespace Torretor.Tests
 
                 UiDriver.WithDialogs(open.PerformClick, form =>
                 {
-                    UiDriver.Controls(form).OfType<RadButton>().First(b => b.Name == "btAdd_1").PerformClick();
+                    // After the middle one of three sets is deleted, "up" on the last moves it one place.
+                    RadListView sets = UiDriver.Field<RadListView>(form, "lvSets");
+                    System.Action<string> press = name => UiDriver.Controls(form).OfType<RadButton>().First(b => b.Name == name).PerformClick();
+                    press("btAdd_1");
+                    press("btAdd_1");
+                    sets.SelectedIndex = 1;
+                    press("btDelete_1");
+                    sets.SelectedIndex = 1;
+                    press("btUp_1");
+                    Assert.Equal(new[] { "Zestaw cech 3", "Mieszkania" }, manager.CharacteristicsSets.Select(s => s.Name));
+                    Assert.Equal(2, manager.CharacteristicsSets.Select(s => s.Index).Distinct().Count());
                     UiDriver.WithDialogs(() => Click(form, "Anuluj i zakończ bez zapisywania"), question => UiDriver.Click(question, "Tak"));
                 });
                 Assert.Equal(new[] { "Mieszkania" }, manager.CharacteristicsSets.Select(s => s.Name));

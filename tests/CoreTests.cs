@@ -156,6 +156,7 @@ namespace Torretor.Tests
 
                 manager.Import(other);
                 Assert.Equal(new[] { "Działki", "Domy" }, manager.CharacteristicsSets.Select(s => s.Name));
+                Assert.Equal(new[] { 2, 3 }, manager.CharacteristicsSets.Select(s => s.Index));
                 Characteristic imported = manager.CharacteristicsSets[1].Characteristics.Single();
                 Assert.Equal(0.35, imported.Force);
                 Assert.Equal(0.25, imported.Marks.Marks.Single().Gradation);

@@ -130,11 +130,11 @@ namespace ValmeNix.Views.ToolWindows
             int current = this.lvSets.SelectedIndex;
             CharacteristicsSet up = (CharacteristicsSet)this.lvSets.Items[lvSets.SelectedIndex - 1].Value;
             CharacteristicsSet current1 = (CharacteristicsSet)this.lvSets.SelectedItem.Value;
-            // Swaps the order by shifting each Index by one, which assumes neighbouring sets have
-            // indices one apart. Resort reorders the manager's collection, and the reload rebuilds
-            // the list from it.
-            up.Index++;
-            current1.Index--;
+            // Swaps the two Index values, whatever gap lies between them. Resort reorders the
+            // manager's collection, and the reload rebuilds the list from it.
+            int tempIndex = up.Index;
+            up.Index = current1.Index;
+            current1.Index = tempIndex;
             chManager.Resort();
             this.ReloadCharacteristicsSet();
             // The reload clears the selection, so the moved set is selected again at its new
@@ -156,8 +156,9 @@ namespace ValmeNix.Views.ToolWindows
             int current = this.lvSets.SelectedIndex;
             CharacteristicsSet down = (CharacteristicsSet)this.lvSets.Items[lvSets.SelectedIndex + 1].Value;
             CharacteristicsSet current1 = (CharacteristicsSet)this.lvSets.SelectedItem.Value;
-            down.Index--;
-            current1.Index++;
+            int tempIndex = down.Index;
+            down.Index = current1.Index;
+            current1.Index = tempIndex;
             chManager.Resort();
             this.ReloadCharacteristicsSet();
             // The reload clears the selection, so the moved set is selected again at its new

@@ -262,7 +262,8 @@ namespace ValmeNix.Core.DataModel.Project
                 {
                     CharacteristicsSet csSet = new CharacteristicsSet();
                     csSet.Name = cs.Attribute("Name").Value;
-                    csSet.Index = int.Parse(cs.Attribute("Index").Value);
+                    // Merged sets follow the existing ones, so their indices stay distinct and in list order.
+                    csSet.Index = GetNextAvilableIndex() + sets.Count;
                     foreach (var cTxt in cs.Element("Characteristics").Elements())
                     {
                         Characteristic c = new Characteristic();
