@@ -35,7 +35,6 @@ namespace Torretor.Tests
         {
             Project project = new Project();
             project.KCS.IsActive = true;
-            WriteTable(project.KCS_TRANSACTION_TABLE_ID, "transakcje");
             WriteTable(project.KCS_INPUT_TABLE_ID, "dane");
             WriteTable(project.KCS_RESULT_TABLE_ID, "wynik");
             File.Delete(Path.Combine(temp, project.KCS_CORRECTION_COEFF_CALC_TABLE_ID));
@@ -45,7 +44,8 @@ namespace Torretor.Tests
                 exporter.Export(project);
 
             string report = File.ReadAllText(Path.Combine(temp, "kcs.html"));
-            Assert.True(report.IndexOf("<td>transakcje</td>") < report.IndexOf("<td>dane</td>"));
+            int data = report.IndexOf("<td>dane</td>");
+            Assert.True(data > 0 && data < report.IndexOf("<img src=\"data:image/bmp;base64,"));
             Assert.DoesNotContain(">KCS_TABELA_TRANSAKCJE<", report);
             Assert.DoesNotContain(">KCS_WYKRES_CECHY<", report);
             Assert.Contains(">KCS_TABELA_WSP_KOR</a>", report);
@@ -69,6 +69,7 @@ namespace Torretor.Tests
             int a = report.IndexOf("<td>nieruchomość A</td>"), b = report.IndexOf("<td>nieruchomość B</td>");
             Assert.True(a > 0 && a < b && b < report.IndexOf("<td>poprawki</td>"));
             Assert.DoesNotContain(">PRC_TABELE_NIERUCHOMOSCI_POROWNAWCZYCH<", report);
+            Assert.DoesNotContain(">PRC_TABELA_TRANSAKCJE<", report);
             Assert.Contains("data:image/bmp;base64,", report);
         }
 
