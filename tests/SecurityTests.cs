@@ -38,6 +38,10 @@ namespace Torretor.Tests
             Assert.Equal(30, days);
             Assert.Equal("Pierwsze uruchomienie programu", message);
 
+            // A run a second later is no turned-back date, though the first one is stored rounded.
+            Assert.True(Check(first.AddSeconds(1), out days, out mode, out message));
+            Assert.Equal(LicenseMode.DEMO, mode);
+
             Assert.True(Check(first.AddDays(10), out days, out mode, out message));
             Assert.Equal(LicenseMode.DEMO, mode);
             Assert.Equal(21, days);

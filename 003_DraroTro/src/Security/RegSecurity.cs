@@ -64,7 +64,8 @@ namespace DraroTro.Security
         /// <returns>True if no violation is present</returns>
         internal bool CheckSystemDateTimeChanged(DateTime arg)
         {
-            double current = arg.ToOADate();
+            // Rounded as the queued dates are, so a run seconds after the last one is not taken for a turned-back date.
+            double current = Math.Round(arg.ToOADate(), 4);
 
             foreach (double d in dates)
                 if (d > current)
