@@ -47,13 +47,18 @@ namespace Torretor.Tests
             Assert.Equal(21, days);
             Assert.Equal("Aktywowana wersja demo", message);
 
-            Assert.False(Check(first.AddDays(5), out days, out mode, out message));
-            Assert.Equal(LicenseMode.EXPIRED, mode);
-            Assert.StartsWith("Wykryto operację cofnięcia daty systemowej", message);
-
             Assert.False(Check(first.AddDays(40), out days, out mode, out message));
             Assert.Equal(-1, days);
             Assert.Equal("Licencja demo programu wygasła", message);
+
+            Assert.False(Check(first.AddDays(5), out days, out mode, out message));
+            Assert.Equal(LicenseMode.EXPIRED, mode);
+            Assert.StartsWith("Wykryto operację cofnięcia daty systemowej. Program zostanie zablokowany.", message);
+
+            // Once locked, a later run is refused as locked.
+            Assert.False(Check(first.AddDays(41), out days, out mode, out message));
+            Assert.Equal(LicenseMode.EXPIRED, mode);
+            Assert.StartsWith("Wykryto operację cofnięcia daty systemowej. Program został zablokowany.", message);
         }
 
         [Fact]

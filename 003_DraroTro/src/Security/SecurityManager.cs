@@ -128,6 +128,8 @@ namespace DraroTro.Security
                         // Cheating the security system ;)
                         DaysLeft = -1;
                         RunMode = LicenseMode.EXPIRED;
+                        // Stored as EXPIRED, so every later run takes the locked branch below.
+                        regS.LicMode = LicenseMode.EXPIRED;
                         regS.LockProgram();
                         FirstRun = false;
 
