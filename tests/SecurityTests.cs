@@ -81,6 +81,17 @@ namespace Torretor.Tests
             Assert.Throws<ArgumentNullException>(() => crypt.Encrypt(""));
         }
 
+        [Fact]
+        public void SavedRandomKeysDecryptInAnotherAes()
+        {
+            AESCrypto first = new AESCrypto();
+            string encrypted = first.Encrypt("Zażółć gęślą jaźń");
+            AESCrypto second = new AESCrypto();
+
+            Assert.True(second.LoadKeys(first.SaveKeys()));
+            Assert.Equal("Zażółć gęślą jaźń", second.Decrypt(encrypted));
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]

@@ -71,8 +71,8 @@ namespace DraroTro.Security.Cryptography
 
             XDocument doc = new XDocument(
                  new XElement("AES",
-                     new XAttribute("IV", Encoding.ASCII.GetString(provider.IV).ToBase64()),
-                     new XAttribute("Key", Encoding.ASCII.GetString(provider.Key).ToBase64())
+                     new XAttribute("IV", Convert.ToBase64String(provider.IV)),
+                     new XAttribute("Key", Convert.ToBase64String(provider.Key))
                      ));
 
             doc.Save(FileName);
@@ -86,8 +86,8 @@ namespace DraroTro.Security.Cryptography
             XDocument doc = new XDocument(
                  new XElement("TorretorCryptography",
                      new XElement("AES",
-                     new XAttribute("IV", Encoding.ASCII.GetString(provider.IV).ToBase64()),
-                     new XAttribute("Key", Encoding.ASCII.GetString(provider.Key).ToBase64())
+                     new XAttribute("IV", Convert.ToBase64String(provider.IV)),
+                     new XAttribute("Key", Convert.ToBase64String(provider.Key))
                      )));
 
             return doc.ToString();
@@ -114,8 +114,8 @@ namespace DraroTro.Security.Cryptography
             {
                 XElement enc = XDocument.Parse(KeyXml).Descendants("AES").FirstOrDefault();
 
-                this.provider.Key = Encoding.ASCII.GetBytes(enc.Attribute("Key").Value.FromBase64());
-                this.provider.IV = Encoding.ASCII.GetBytes(enc.Attribute("IV").Value.FromBase64());
+                this.provider.Key = Convert.FromBase64String(enc.Attribute("Key").Value);
+                this.provider.IV = Convert.FromBase64String(enc.Attribute("IV").Value);
             }
             catch (Exception)
             {
