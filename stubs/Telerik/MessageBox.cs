@@ -72,8 +72,9 @@ namespace Telerik.WinControls
             Controls.Add(panel);
             MessageText = label.Text;
             // A self-sizing form collapses under Mono, so the box is sized to its text (480 px wide at most) and buttons.
-            label.Size = TextRenderer.MeasureText(label.Text, label.Font, new Size(480, int.MaxValue), TextFormatFlags.WordBreak);
-            ClientSize = new Size(Math.Max(label.Width, panel.PreferredSize.Width) + Padding.Horizontal, label.Height + panel.PreferredSize.Height + Padding.Vertical);
+            Size measured = TextRenderer.MeasureText(label.Text, label.Font, new Size(480, int.MaxValue), TextFormatFlags.WordBreak);
+            label.Height = measured.Height;
+            ClientSize = new Size(Math.Max(measured.Width, panel.PreferredSize.Width) + Padding.Horizontal, measured.Height + panel.PreferredSize.Height + Padding.Vertical);
         }
 
         public string MessageText { get; private set; }
