@@ -60,7 +60,7 @@ namespace Telerik.WinControls
             Padding = new Padding(12);
 
             Label label = new Label { Text = PlainText(text), Dock = DockStyle.Top };
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 12, 0, 0) };
+            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 12, 0, 0) };
             foreach (DialogResult result in Results(buttons))
             {
                 Button button = new Button { Text = ButtonText(result), DialogResult = result, AutoSize = true };
