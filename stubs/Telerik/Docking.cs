@@ -127,7 +127,10 @@ namespace Telerik.WinControls.UI.Docking
         {
             if (strip == null || Parent == strip)
                 return;
+            TabPage selected = strip.SelectedTab;
             strip.TabPages.Insert(Math.Min(index, strip.TabPages.Count), this);
+            // Mono keeps the selected index across the insert; selecting the old page first makes the change seen.
+            strip.SelectedTab = selected;
             strip.SelectedTab = this;
         }
 
