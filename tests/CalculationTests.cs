@@ -83,6 +83,10 @@ namespace Torretor.Tests
             Assert.Equal(1600, b.PriceCorrected);
             Assert.Equal(1760, prc.Result, 6);
             Assert.Equal("tysiąc siedemset sześćdziesiąt", prc.ResultLiteraly);
+
+            prc.Transactions.Clear();
+            prc.Calculate();
+            Assert.Equal("zero", prc.ResultLiteraly);
         }
 
         [Theory]

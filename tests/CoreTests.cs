@@ -169,18 +169,28 @@ namespace Torretor.Tests
         }
 
         [Fact]
-        public void BinaryProjectFileKeepsTheFilters()
+        public void BinaryProjectFileKeepsTheFiltersAndMethodsThatCalculateAgain()
         {
             Project project = new Project { ProjectName = "Wycena" };
+            project.KCS.Cmin = 800;
+            project.KCS.Cavg = 1000;
+            project.KCS.Cmax = 1200;
+            project.KCS.CalcPositions.Add(new KCSPosition(new Characteristic("Stan", 1)) { mark = new Mark("średni", 0.5) });
+            TransactionElement transaction = new TransactionElement(1, 1500);
+            transaction.CalcPositions.Add(new PRCPosition(new Characteristic("Stan", 1)) { X_mark = new Mark("dobry", 1), A_mark = new Mark("dobry", 1) });
+            project.PRC.Transactions = new List<TransactionElement> { transaction };
             FilterDescriptorCollection filters = new FilterDescriptorCollection { new FilterDescriptor("CK", FilterOperator.IsLessThan, 2.5) };
             string path = Path.Combine(dir, "projekt.bin");
 
             new ProjectBinarySerializer().Save(project, path, filters);
             Project read = new ProjectBinarySerializer().Read(path, out FilterDescriptorCollection readFilters);
+            read.KCS.Calculate();
+            read.PRC.Calculate();
 
             Assert.Equal("Wycena", read.ProjectName);
             FilterDescriptor filter = readFilters.Single();
             Assert.Equal(new object[] { "CK", FilterOperator.IsLessThan, 2.5 }, new[] { filter.PropertyName, filter.Operator, filter.Value });
+            Assert.Equal(new[] { "tysiąc", "tysiąc pięćset" }, new[] { read.KCS.ResultLiteraly, read.PRC.ResultLiteraly });
         }
 
         [Fact]

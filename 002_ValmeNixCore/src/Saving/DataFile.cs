@@ -26,7 +26,9 @@ namespace ValmeNix.Core.Saving
             {
                 //wczytana ilosc danych
                 Byte[] data = new Byte[fileStream.Length];
-                fileStream.Read(data, 0, (int)fileStream.Length);
+                int offset = 0, count;
+                while (offset < data.Length && (count = fileStream.Read(data, offset, data.Length - offset)) > 0)
+                    offset += count;
                 this.stream = new MemoryStream();
                 stream.Write(data, 0, data.Length);
                 stream.Seek(0, SeekOrigin.Begin);

@@ -27,7 +27,7 @@ namespace ValmeNix.Core.Saving
         public ProjectUnziper()
         {
             Error = null;
-            formatter = new BinaryFormatter();
+            formatter = new BinaryFormatter() { Binder = new ProjectSerializationBinder() };
         }
 
         #region Read
@@ -239,6 +239,7 @@ namespace ValmeNix.Core.Saving
 
             if (ofd.ShowDialog() != DialogResult.OK)
             {
+                RemoveDirectory(targetPath);
                 return null;
             }
 
@@ -252,9 +253,10 @@ namespace ValmeNix.Core.Saving
                 {
                     foreach (ZipPackageEntry entry in zipPackage.ZipPackageEntries)
                     {
-                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
+                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, Path.GetFileName(entry.FileNameInZip)), FileMode.OpenOrCreate))
+                        using (Stream inputStream = entry.OpenInputStream())
                         {
-                            entry.OpenInputStream().CopyTo(outputStream);
+                            inputStream.CopyTo(outputStream);
                         }
                     }
                 }
@@ -262,6 +264,7 @@ namespace ValmeNix.Core.Saving
             catch (Exception ex)
             {
                 this.Error = "Błąd rozpakowywania archiwum projektu";
+                RemoveDirectory(targetPath);
                 return null;
             }
 
@@ -277,6 +280,7 @@ namespace ValmeNix.Core.Saving
             if (!isCorrect)
             {
                 this.Error = "Wersja pliku jest nieprawidłowa";
+                RemoveDirectory(targetPath);
                 return null;
             }
 
@@ -307,6 +311,7 @@ namespace ValmeNix.Core.Saving
             if (!this.ParseProjectXml(XDocument.Load(Path.Combine(targetPath, "Project.xml")), ref project))
             {
                 this.Error = "Błąd odczytu danych projektu";
+                RemoveDirectory(targetPath);
                 return null;
             }
 
@@ -355,9 +360,10 @@ namespace ValmeNix.Core.Saving
                 {
                     foreach (ZipPackageEntry entry in zipPackage.ZipPackageEntries)
                     {
-                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
+                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, Path.GetFileName(entry.FileNameInZip)), FileMode.OpenOrCreate))
+                        using (Stream inputStream = entry.OpenInputStream())
                         {
-                            entry.OpenInputStream().CopyTo(outputStream);
+                            inputStream.CopyTo(outputStream);
                         }
                     }
                 }
@@ -365,6 +371,7 @@ namespace ValmeNix.Core.Saving
             catch (Exception ex)
             {
                 this.Error = "Błąd rozpakowywania archiwum projektu";
+                RemoveDirectory(targetPath);
                 return null;
             }
 
@@ -379,6 +386,7 @@ namespace ValmeNix.Core.Saving
             if (!isCorrect)
             {
                 this.Error = "Wersja pliku jest nieprawidłowa";
+                RemoveDirectory(targetPath);
                 return null;
             }
 
@@ -409,6 +417,7 @@ namespace ValmeNix.Core.Saving
             if (!this.ParseProjectXml(XDocument.Load(Path.Combine(targetPath, "Project.xml")), ref project))
             {
                 this.Error = "Błąd odczytu danych projektu";
+                RemoveDirectory(targetPath);
                 return null;
             }
 

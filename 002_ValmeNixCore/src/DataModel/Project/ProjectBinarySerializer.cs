@@ -23,7 +23,7 @@ namespace ValmeNix.Core.DataModel.Project
 
         public ProjectBinarySerializer()
         {
-            formatter = new BinaryFormatter();
+            formatter = new BinaryFormatter() { Binder = new Saving.ProjectSerializationBinder() };
         }
 
         /// <summary>
@@ -42,9 +42,8 @@ namespace ValmeNix.Core.DataModel.Project
                 FilterDescriptor fds = filters[i];
                 project.GridFilterDescriptors.Add(new GridFilterDescriptor(fds.Expression, fds.IsFilterEditor, fds.Operator, fds.PropertyName, fds.Value));
             }
-            FileStream fs = new FileStream(Path, FileMode.OpenOrCreate);
-            formatter.Serialize(fs, project);
-            fs.Close();
+            using (FileStream fs = new FileStream(Path, FileMode.Create))
+                formatter.Serialize(fs, project);
         }
 
         /// <summary>
@@ -58,9 +57,9 @@ namespace ValmeNix.Core.DataModel.Project
             filters = new FilterDescriptorCollection();
             if (!File.Exists(Path))
                 throw new FileNotFoundException("Podany plik nie został odnaleziony");
-            FileStream fs = new FileStream(Path, FileMode.Open);
-            Project project = (Project)formatter.Deserialize(fs);
-            fs.Close();
+            Project project;
+            using (FileStream fs = new FileStream(Path, FileMode.Open))
+                project = (Project)formatter.Deserialize(fs);
             foreach (var item in project.GridFilterDescriptors)
             {
                 filters.Add(new FilterDescriptor(item.PropertyName, ValmeNix.Core.DataModel.Project.FilterOperatorConverter.GetFilterOperator(item.Operator), item.Value));

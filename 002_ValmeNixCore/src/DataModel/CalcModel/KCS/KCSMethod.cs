@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using ValmeNix.Core.DataModel.CalcModel;
 using ValmeNix.Core.DataModel.CalcModel.KCS;
 using ValmeNix.Core.DataModel.CalcModel.Tools;
@@ -8,7 +9,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.KCS
 {
     /// <summary>
     /// Result is Cavg times the sum of the weighted coefficients of all characteristics, times
-    /// KCoefficient. Spell is not serialized, so it is null after deserialization.
+    /// KCoefficient. Spell is not serialized; a new one is made after deserialization.
     /// </summary>
     [Serializable]
     public class KCSMethod
@@ -47,6 +48,12 @@ namespace ValmeNix.Core.DataModel.CalcModel.KCS
             Spell.DecimalPlaces     = Precision;
 
             CalcPositions           = new List<CharacteristicCalcPosition>();
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            Spell = new PLSpelling();
         }
 
         public void SuspendCalculating() 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using System.Runtime.Serialization;
 using ValmeNix.Core.DataModel.CalcModel;
 using ValmeNix.Core.DataModel.CalcModel.PRC;
 using ValmeNix.Core.DataModel.CalcModel.Tools;
@@ -9,8 +10,7 @@ using ValmeNix.Core.DataModel.CalcModel.Tools;
 namespace ValmeNix.Core.DataModel.CalcModel.PRC
 {
     /// <summary>
-    /// Spell is not serialized, so after deserialization it is null until set again, and Calculate
-    /// would then fail inside its catch.
+    /// Spell is not serialized; a new one is made after deserialization.
     /// </summary>
     [Serializable]
     public class PRCMethod
@@ -53,6 +53,12 @@ namespace ValmeNix.Core.DataModel.CalcModel.PRC
             Spell.DecimalPlaces     = Precision;
         }
 
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            Spell = new PLSpelling();
+        }
+
         public void SuspendCalculating() 
         { 
             IsCalculationAllowed = false; 
@@ -90,7 +96,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.PRC
 
                 #region Calculating TransactionsPrice correction
                 Logging.Logger.GetLogger().Debug("Calculating CalcPositions");
-                // An empty Transactions list makes the division below 0/0, so Result becomes NaN.
+                // An empty Transactions list gives a Result of 0, as an empty KCS position list does.
                 foreach (TransactionElement trans in Transactions)
                 {
                     double transCorrection = 0.0;
@@ -114,7 +120,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.PRC
 
                 #region Calculating result
                 Logging.Logger.GetLogger().Debug("Calculating PRC result");
-                Result = (priceTotalCorrectedSum / Transactions.Count) * KCoefficient;
+                Result = Transactions.Count == 0 ? 0.0 : (priceTotalCorrectedSum / Transactions.Count) * KCoefficient;
 
                 // Precision is reapplied on every run because it can change after construction.
                 Spell.DecimalPlaces = Precision;
@@ -132,8 +138,9 @@ namespace ValmeNix.Core.DataModel.CalcModel.PRC
     }
 
     /// <summary>
-    /// PRC variant; it is not serializable, unlike the KCS class of the same name.
+    /// PRC variant of the KCS class of the same name.
     /// </summary>
+    [Serializable]
     public class CharacteristicCalcPosition
     {
         public Project.Characteristic characteristic    { get; set; }
@@ -158,6 +165,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.PRC
         }
     }
 
+    [Serializable]
     public class TransactionElement
     {
         public int TransactionID                                { get; private set; }

@@ -148,9 +148,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.Tools
             string str = SpellNumber((long)Math.Round(liczba, DecimalPlaces));
 
             liczba = Math.Round(liczba, DecimalPlaces);
-            // For negative input, Floor makes frac the distance up from the floor, not the
-            // absolute fraction.
-            double frac = Math.Round(liczba - Math.Floor(liczba), DecimalPlaces);
+            double frac = Math.Round(Math.Abs(liczba - Math.Truncate(liczba)), DecimalPlaces);
             if (frac > 0 && DecimalPlaces > 0)
             {
                 double value = Math.Round(frac * Math.Pow(10, DecimalPlaces));
