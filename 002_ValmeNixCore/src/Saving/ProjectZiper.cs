@@ -320,20 +320,25 @@ namespace ValmeNix.Core.Saving
 
             Logger.GetLogger().Debug("Project zipper zipping project", null);
             //zapakuj to w plik zip
-            using (ZipPackage package = ZipPackage.Create(sfd.OpenFile()))
+            try
             {
-                string[] tempFiles = Directory.GetFiles(tempDir);
-                DataFile[] ProjectFiles = new DataFile[tempFiles.Length];
-                for (int i = 0; i < ProjectFiles.Length; i++)
+                using (ZipPackage package = ZipPackage.Create(sfd.OpenFile()))
                 {
-                    ProjectFiles[i] = new DataFile(tempFiles[i]);
-                    package.AddStream(ProjectFiles[i].stream, ProjectFiles[i].FileName);
+                    string[] tempFiles = Directory.GetFiles(tempDir);
+                    DataFile[] ProjectFiles = new DataFile[tempFiles.Length];
+                    for (int i = 0; i < ProjectFiles.Length; i++)
+                    {
+                        ProjectFiles[i] = new DataFile(tempFiles[i]);
+                        package.AddStream(ProjectFiles[i].stream, ProjectFiles[i].FileName);
+                    }
                 }
             }
-
-            Logger.GetLogger().Debug("Project zipper cleaning up", null);
-            //delete all temporary file
-            RemoveDirectory(tempDir);
+            finally
+            {
+                Logger.GetLogger().Debug("Project zipper cleaning up", null);
+                //delete all temporary file, also when the target file cannot be written
+                RemoveDirectory(tempDir);
+            }
             Logger.GetLogger().Debug("Project zipper project saved", null);
         }
 
@@ -382,23 +387,28 @@ namespace ValmeNix.Core.Saving
 
             Logger.GetLogger().Debug("Project zipper zipping project", null);
             //zapakuj to w plik zip
-            using (FileStream file = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite))
+            try
             {
-                using (ZipPackage package = ZipPackage.Create(file))
+                using (FileStream file = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite))
                 {
-                    string[] tempFiles = Directory.GetFiles(tempDir);
-                    DataFile[] ProjectFiles = new DataFile[tempFiles.Length];
-                    for (int i = 0; i < ProjectFiles.Length; i++)
+                    using (ZipPackage package = ZipPackage.Create(file))
                     {
-                        ProjectFiles[i] = new DataFile(tempFiles[i]);
-                        package.AddStream(ProjectFiles[i].stream, ProjectFiles[i].FileName);
+                        string[] tempFiles = Directory.GetFiles(tempDir);
+                        DataFile[] ProjectFiles = new DataFile[tempFiles.Length];
+                        for (int i = 0; i < ProjectFiles.Length; i++)
+                        {
+                            ProjectFiles[i] = new DataFile(tempFiles[i]);
+                            package.AddStream(ProjectFiles[i].stream, ProjectFiles[i].FileName);
+                        }
                     }
                 }
             }
-
-            Logger.GetLogger().Debug("Project zipper cleaning up", null);
-            //delete all temporary file
-            RemoveDirectory(tempDir);
+            finally
+            {
+                Logger.GetLogger().Debug("Project zipper cleaning up", null);
+                //delete all temporary file, also when the target file cannot be written
+                RemoveDirectory(tempDir);
+            }
             Logger.GetLogger().Debug("Project zipper project saved", null);
         }
     }
