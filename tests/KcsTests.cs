@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using ValmeNix;
 using ValmeNix.Core.DataModel.CalcModel.KCS;
 using ValmeNix.Core.DataModel.Project;
+using ValmeNix.Views.Controls;
 using Xunit;
 using Directories = ValmeNix.Core.DirectoryManager.Manager;
 
@@ -85,11 +87,36 @@ namespace Torretor.Tests
                     Assert.Contains("<caption>Tabela. Wartości wejściowe</caption>", report);
                     Assert.Contains("<caption>Tabela. Wyniki</caption>", report);
                     Assert.Contains("<img src=\"data:image/bmp;base64,", report);
+
+                    // A PRC set chosen before any transactions leaves the calculation on: a new K is valued at once.
+                    UiDriver.Field<RadRadioButtonElement>(form, "rbPRCMethod").PerformClick();
+                    UiDriver.WithDialogs(UiDriver.Field<System.Windows.Forms.Button>(form, "btCharacteristicSetSelect_PRC").PerformClick, ChooseSet, hint => UiDriver.Click(hint, "OK"));
+                    UiDriver.Field<RadRadioButtonElement>(form, "rbKCSMethod").PerformClick();
+                    UiDriver.Field<RadSpinEditor>(form, "tbKCS_KCoefficient").Value = 1.1m;
+                    expected.KCoefficient = 1.1;
+                    expected.Calculate();
+                    Assert.Equal(Math.Round(expected.Result, 2).ToString("C2"), results.Rows[0].Cells["C2"].Value);
                 }
             }
             finally
             {
                 Manager.GetManager().SetCharacteristicsSets(before);
+            }
+        }
+
+        [Fact]
+        public void PercentValuesSortWithNaNFirstAndSurviveSerialization()
+        {
+            List<ValueP> values = new List<ValueP> { new ValueP(0.5), new ValueP(double.NaN), new ValueP(0.1), new ValueP(double.NaN) };
+            values.Sort();
+            Assert.Equal(new[] { double.NaN, double.NaN, 0.1, 0.5 }, values.Select(v => v.value));
+
+            BinaryFormatter formatter = new BinaryFormatter();
+            using (MemoryStream stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, new ValueP(0.25, 2));
+                stream.Position = 0;
+                Assert.Equal(0.25, ((ValueP)formatter.Deserialize(stream)).value);
             }
         }
     }

@@ -59,8 +59,14 @@ namespace Torretor.Tests
                     UiDriver.WithDialogs(UiDriver.Field<RadButtonElement>(form, "btQuick_SaveProject").PerformClick, save => UiDriver.ChooseFile(save, file));
                     Assert.Equal("Torretor [wycena.torretor]", form.Text);
 
+                    // A save that fails keeps the open project.
+                    project.ProjectFilePath = Path.Combine(file + ".brak", "wycena.torretor");
+                    UiDriver.WithDialogs(UiDriver.Field<RadMenuItem>(form, "mi_NewProject").PerformClick, question => UiDriver.Click(question, "Tak"), error => UiDriver.Click(error, "OK"));
+                    Assert.Same(project, UiDriver.Field<Project>(form, "activeProject"));
+
                     UiDriver.WithDialogs(UiDriver.Field<RadMenuItem>(form, "mi_NewProject").PerformClick, question => UiDriver.Click(question, "Nie"));
                     Assert.Equal("Torretor [Nowa wycena Torretor]", form.Text);
+                    Assert.False(UiDriver.Field<Project>(form, "activeProject").PRC.IsActive);
                     Assert.Empty(transactions.Rows);
 
                     UiDriver.WithDialogs(UiDriver.Field<RadMenuItem>(form, "mi_OpenProject").PerformClick, open => UiDriver.ChooseFile(open, file));

@@ -41,6 +41,7 @@ namespace ValmeNix
                 form.Refresh();
                 Thread.Sleep(50);
             }
+            form.Close();
         }
 
         /// <summary>

@@ -213,14 +213,15 @@ namespace ValmeNix
 
         private void dgvSelectedTransactions_CellFormatting(object sender, CellFormattingEventArgs e)
         {
-            // This looks up the column type in dgvTransactions, not in the grid that raised the
-            // event, so it assumes both grids have the same column layout. There is no
-            // negative-index check here, unlike the handler above.
-            if (dgvTransactions.Columns[e.ColumnIndex].DataType == typeof (DateTime))
+            if (e.ColumnIndex < 0)
+            {
+                return;
+            }
+            if (dgvSelectedTransactions.Columns[e.ColumnIndex].DataType == typeof (DateTime))
             {
                 e.CellElement.Text = string.Format("{0:d}", e.CellElement.Value);
             }
-            else if (dgvTransactions.Columns[e.ColumnIndex].DataType == typeof (double))
+            else if (dgvSelectedTransactions.Columns[e.ColumnIndex].DataType == typeof (double))
             {
                 e.CellElement.Text = string.Format("{0:n2}", e.CellElement.Value);
             }
@@ -386,6 +387,7 @@ namespace ValmeNix
                 Logger.GetLogger().Debug("Initializing Importer object");
                 // The two column names passed here come from the active project, the same
                 // CK_COLUMN_NAME that DisableFiltering later leaves filterable.
+                ExcelImp = null;
                 ExcelImp = new Importer(false, false, false,
                     activeProject.CK_COLUMN_NAME,
                     activeProject.ID_COLUMN_NAME);
@@ -465,9 +467,10 @@ namespace ValmeNix
                     });
                     ProgressForm.Shown += (s, e) => thread.Start();
 
-                    // This call blocks until the import thread closes the progress form, so the
-                    // code after it runs once the import has finished.
+                    // This call blocks until the progress form closes; the join then waits for the
+                    // import thread, so the code after it runs once the import has finished.
                     ProgressForm.ShowDialog();
+                    thread.Join();
 
                     activeProject.PriceColumnName = PriceColumnName;
 
@@ -508,15 +511,18 @@ namespace ValmeNix
             }
             catch (Exception ex)
             {
+                Cursor = Cursors.Default;
                 System.Windows.Forms.MessageBox.Show("Błąd odczytu danych z pliku Excel\r\n\r\n" + ex.Message + "\r\n\r\n" + ex.StackTrace,
                                                      " ",
                                                      MessageBoxButtons.OK,
                                                      MessageBoxIcon.Error);
-                // If the exception is thrown before ExcelImp is assigned, ExcelImp may be null or
-                // may still hold an importer from an earlier import.
-                ExcelImp.RowRead -= ExcelImp_RowRead;
-                ExcelImp.Close();
-                ExcelImp.Dispose();
+                // ExcelImp is null when the exception is thrown before the importer is made.
+                if (ExcelImp != null)
+                {
+                    ExcelImp.RowRead -= ExcelImp_RowRead;
+                    ExcelImp.Close();
+                    ExcelImp.Dispose();
+                }
             }
             catch
             {

@@ -56,7 +56,7 @@ namespace ValmeNix
                     // Handled for the price column and the CK column alike; both trigger the same
                     // price aggregates, so either summary cell being painted refreshes the stored
                     // values.
-                    if (e.Column.Name == priceColumnName || e.Column.Name == activeProject.CK_COLUMN_NAME)
+                    if ((e.Column.Name == priceColumnName || e.Column.Name == activeProject.CK_COLUMN_NAME) && dgvTransactions.ChildRows.Count > 0)
                     {
                         // Evaluated over ChildRows, the rows left after grid filtering, so the KCS
                         // and PRC "table" C values follow the current filter. Values are rounded
@@ -294,8 +294,7 @@ namespace ValmeNix
                 catch { }
 
                 seriesKCS.Appearance.TextAppearance.TextProperties.Color = Color.Black;
-                // This sets the PRC chart, not chartKCS.
-                chartPRC.IntelligentLabelsEnabled = true;
+                chartKCS.IntelligentLabelsEnabled = true;
                 seriesKCS.Appearance.ShowLabelConnectors = true;
                 seriesKCS.Appearance.LabelAppearance.LabelConnectorStyle.Visible = true;
                 seriesKCS.AddItem(itemCollection);
@@ -437,10 +436,9 @@ namespace ValmeNix
 
                 lbKCSCharacteristicsWeightSUM.Text = characteristicsWeightSum.ToString("P2");
 
-                // Weights must total exactly 1, compared as invariant-culture text; 0.999999 or
-                // 1.0000001 from floating-point summing prints differently and shows the warning
-                // even when the weights look right.
-                if (characteristicsWeightSum.ToString(CultureInfo.InvariantCulture) != "1")
+                // Weights must total 1 to the four places that the percent display shows, so a
+                // floating-point sum such as 0.1+0.2+0.7 counts as 1.
+                if (Math.Round(characteristicsWeightSum, 4) != 1)
                 {
                     lbKCSCharacteristicsWeightSUM.ForeColor = Color.Red;
                     lbCharacteristicsSumWarning.Visibility = ElementVisibility.Visible;
@@ -524,9 +522,8 @@ namespace ValmeNix
 
                     lbPRCCharacteristicsWeightSUM.Text = characteristicsWeightSum.ToString("P2");
 
-                    // Same exact-text check as the KCS branch: a float sum such as 0.1+0.2+0.7
-                    // that does not print as "1" shows the warning.
-                    if (characteristicsWeightSum.ToString(CultureInfo.InvariantCulture) != "1")
+                    // Same check as the KCS branch.
+                    if (Math.Round(characteristicsWeightSum, 4) != 1)
                     {
                         lbPRCCharacteristicsWeightSUM.ForeColor = Color.Red;
                         lbCharacteristicsSumWarning.Visibility = ElementVisibility.Visible;

@@ -551,6 +551,7 @@ namespace ValmeNix
             }
             else
             {
+                ResumeCalculating();
                 if (Settings.Default.ShowHints)
                 {
                     RadMessageBox.Show(

@@ -41,17 +41,24 @@ namespace ValmeNix
                 for (int i = frColumnSelect.SelectedColumnNumber+ 1; i < dgvSelectedTransactions.ColumnCount; i++)
                     dgvSelectedTransactions.Columns[i].IsVisible = false;
 
-                GridHTMLExported = new ExportToHTML(dgvSelectedTransactions);
-                GridHTMLExported.ExportVisualSettings = true;
-                GridHTMLExported.AutoSizeColumns = true;
-                GridHTMLExported.SummariesExportOption = Telerik.WinControls.UI.Export.SummariesOption.ExportAll;
-                GridHTMLExported.TableBorderThickness = 1;
-                GridHTMLExported.TableCaption = "Tabela. Wybrane transakcje porównawcze";
-                GridHTMLExported.RunExport(Path.Combine(TempDir, activeProject.PRC_SELECTED_TRANSACTIONS_TABLE_ID));
-
-                // Restores visibility over the same index range that was hidden above.
-                for (int i = frColumnSelect.SelectedColumnNumber+ 1; i < dgvSelectedTransactions.ColumnCount; i++)
-                    dgvSelectedTransactions.Columns[i].IsVisible = true;
+                try
+                {
+                    GridHTMLExported = new ExportToHTML(dgvSelectedTransactions);
+                    GridHTMLExported.ExportVisualSettings = true;
+                    GridHTMLExported.AutoSizeColumns = true;
+                    GridHTMLExported.SummariesExportOption = Telerik.WinControls.UI.Export.SummariesOption.ExportAll;
+                    GridHTMLExported.TableBorderThickness = 1;
+                    GridHTMLExported.TableCaption = "Tabela. Wybrane transakcje porównawcze";
+                    GridHTMLExported.RunExport(Path.Combine(TempDir, activeProject.PRC_SELECTED_TRANSACTIONS_TABLE_ID));
+                }
+                finally
+                {
+                    // Restores visibility over the same index range that was hidden above, also
+                    // when the export fails.
+                    for (int i = frColumnSelect.SelectedColumnNumber+ 1; i < dgvSelectedTransactions.ColumnCount; i++)
+                        dgvSelectedTransactions.Columns[i].IsVisible = true;
+                    frColumnSelect.Dispose();
+                }
 
                 GridHTMLExported = new ExportToHTML(dgvPRC_ExportGridTmp);
                 GridHTMLExported.ExportVisualSettings = true;

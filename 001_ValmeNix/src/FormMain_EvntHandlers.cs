@@ -192,6 +192,9 @@ namespace ValmeNix
             try
             {
                 Logger.GetLogger().Debug("Form Main - rbKCSMethod_ToggleStateChanged");
+                // Only the button that turns on chooses the method; the one turning off does nothing.
+                if (args.ToggleState != ToggleState.On)
+                    return;
                 this.twAvgPriceCorrection.Show();
                 this.twCompPair.Hide();
                 // Only one method is active at a time; the IsActive flags are saved with the
@@ -208,6 +211,8 @@ namespace ValmeNix
             try
             {
                 Logger.GetLogger().Debug("Form Main - rbPRCMethod_ToggleStateChanged");
+                if (args.ToggleState != ToggleState.On)
+                    return;
                 this.twAvgPriceCorrection.Hide();
                 this.twCompPair.Show();
                 this.activeProject.PRC.IsActive = true;
@@ -297,9 +302,9 @@ namespace ValmeNix
         /// <summary>
         /// A project without a file path is saved through the parameterless Save, and the title is
         /// refreshed because the name may change. A project with a path is written in place and the
-        /// title is left as it is.
+        /// title is left as it is. Returns false when the save failed.
         /// </summary>
-        private void SaveProject()
+        private bool SaveProject()
         {
             try
             {
@@ -309,16 +314,18 @@ namespace ValmeNix
                     ProjectZiper projZip = new ProjectZiper(activeProject, dgvTransactions);
                     projZip.Save();
                     this.SetWindowTitle();
-                    return;
+                    return true;
                 }
                 ProjectZiper projZip2 = new ProjectZiper(activeProject, dgvTransactions);
                 projZip2.Save(activeProject.ProjectFilePath);
+                return true;
             }
             catch (Exception ex)
             {
                 Logger.GetLogger().Error("Form Main - SaveProject", ex);
                 RadMessageBox.Show("Wystąpił nieoczekiwany błąd zapisu projektu", "Błąd zapisu",
                     MessageBoxButtons.OK, RadMessageIcon.Error);
+                return false;
             }
         }
 
@@ -400,12 +407,12 @@ namespace ValmeNix
                 // Only characteristics with a positive Index count toward the weight total; the
                 // rest are left out of the check.
                 this.lbKCSCharacteristicsWeightSUM.Text = lbKCSCharacteristicsWeightSUM.Text = sum_filtered.ToString("P2");
-                if (sum_filtered != 1)
+                if (Math.Round(sum_filtered, 4) != 1)
                 {
                     this.lbKCSCharacteristicsWeightSUM.ForeColor = System.Drawing.Color.Red;
                     // Shown when the weights of characteristics with Index > 0 do not add up to
-                    // exactly 1, e.g. 0.3 + 0.3 + 0.3 = 0.9 shows "90.00 %" in red. The comparison
-                    // is exact, so a floating sum such as 0.1 + 0.2 + 0.7 may still be flagged.
+                    // 1, e.g. 0.3 + 0.3 + 0.3 = 0.9 shows "90.00 %" in red. The sum is rounded to
+                    // four places, so a floating sum such as 0.1 + 0.2 + 0.7 counts as 1.
                     this.lbCharacteristicsSumWarning.Visibility = ElementVisibility.Visible;
                 }
                 else
@@ -486,7 +493,7 @@ namespace ValmeNix
                      where x.Index > 0
                      select x.Force).Sum();
                 this.lbPRCCharacteristicsWeightSUM.Text = sum_filtered.ToString("P2");
-                if (sum_filtered != 1)
+                if (Math.Round(sum_filtered, 4) != 1)
                 {
                     this.lbPRCCharacteristicsWeightSUM.ForeColor = System.Drawing.Color.Red;
                     // This label is shared with the KCS section above, so the PRC result decides
@@ -555,8 +562,8 @@ namespace ValmeNix
 
         /// <summary>
         /// On first use with no project, an empty one is created without prompting. Otherwise,
-        /// Cancel leaves the current project untouched, Yes saves before replacing it, and No
-        /// discards changes.
+        /// Cancel leaves the current project untouched, Yes saves before replacing it (a failed
+        /// save keeps it), and No discards changes.
         /// </summary>
         private void OpenNewProject()
         {
@@ -574,9 +581,9 @@ namespace ValmeNix
             {
                 return;
             }
-            if (dr == DialogResult.Yes)
+            if (dr == DialogResult.Yes && !this.SaveProject())
             {
-                this.SaveProject();
+                return;
             }
             activeProject = new Project();
             // LoadProject already sets the window title; the call after it repeats that.

@@ -73,12 +73,11 @@ namespace ValmeNix.Views.Controls
             {
                 Logger.GetLogger().Debug("CustomComboEditor - BeginEdit");
                 // Opening the editor and setting its text may move the selection; with the handler
-                // detached this does not end the edit at once.
+                // detached this does not end the edit at once. An empty cell shows no text.
                 SuspendLogic();
                 base.BeginEdit();
-                ((RadItem)EditorElement).Text = Value.ToString();
+                ((RadItem)EditorElement).Text = Convert.ToString(Value);
                 ((PopupEditorBaseElement)EditorElement).ShowPopup();
-                ResumeLogic();
             }
             catch (ArgumentOutOfRangeException exc)
             {
@@ -88,6 +87,10 @@ namespace ValmeNix.Views.Controls
             {
                 Logger.GetLogger().Error("CustomComboEditor - BeginEdit", exc);
                 RadMessageBox.Show(exc.Message);
+            }
+            finally
+            {
+                ResumeLogic();
             }
         }
 

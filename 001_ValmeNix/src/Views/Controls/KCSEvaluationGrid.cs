@@ -251,23 +251,28 @@ namespace ValmeNix.Views.Controls
         {
             Logger.GetLogger().Debug("KCSEvaluationGrid - LoadCalcPosition");
             // Handler is detached while cells are filled so that setting values programmatically
-            // does not write back into the position or raise RecalculateRequired; it must be
-            // reattached at the end, and an exception before that leaves the grid deaf to user
-            // edits.
+            // does not write back into the position or raise RecalculateRequired; it is
+            // reattached at the end, also after an exception.
             this.ValueChanged -= EvaluationGrid_ValueChanged;
-            GridViewRowInfo row = this.Rows.AddNew();
-            row.Tag = cp;
-            row.Cells["C1"].Value = cp.characteristic.Name;
-            row.Cells["C2"].Value = new ValueP(cp.characteristicForce, 1u);
-            row.Cells["C3"].Value = cp.CoefficientRange;
+            try
+            {
+                GridViewRowInfo row = this.Rows.AddNew();
+                row.Tag = cp;
+                row.Cells["C1"].Value = cp.characteristic.Name;
+                row.Cells["C2"].Value = new ValueP(cp.characteristicForce, 1u);
+                row.Cells["C3"].Value = cp.CoefficientRange;
 
-            // A position with no mark gets a copy of the characteristic's first mark; First()
-            // throws if the characteristic has no marks at all.
-            if (cp.mark == null) cp.mark = (Mark)cp.characteristic.Marks.Marks.First().Clone();
+                // A position with no mark gets a copy of the characteristic's first mark; First()
+                // throws if the characteristic has no marks at all.
+                if (cp.mark == null) cp.mark = (Mark)cp.characteristic.Marks.Marks.First().Clone();
 
-            row.Cells["C4"].Value = cp.mark;
-            row.Cells["C5"].Value = cp.Coefficient;
-            this.ValueChanged += EvaluationGrid_ValueChanged;
+                row.Cells["C4"].Value = cp.mark;
+                row.Cells["C5"].Value = cp.Coefficient;
+            }
+            finally
+            {
+                this.ValueChanged += EvaluationGrid_ValueChanged;
+            }
         }
 
         /// <summary>

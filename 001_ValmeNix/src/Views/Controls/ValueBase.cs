@@ -5,6 +5,7 @@ namespace ValmeNix.Views.Controls
 {
 	#region Base
 
+	[Serializable]
 	public abstract class ValueBase : IComparable, IComparable<ValueBase>
 	{
 		/// <value>The value.</value>
@@ -22,12 +23,8 @@ namespace ValmeNix.Views.Controls
 
 			ValueBase v = (ValueBase)obj;
 
-			// NaN is neither equal nor less, so it yields 1 against anything, even another NaN.
-			if (this.value == v.value) return 0;
-
-			if (this.value < v.value) return -1;
-
-			return 1;
+			// Double.CompareTo puts NaN before every number and equal to itself.
+			return this.value.CompareTo(v.value);
 		}
 
 		/// <summary>
@@ -37,11 +34,7 @@ namespace ValmeNix.Views.Controls
 		public int CompareTo(ValueBase other)
 		{
 			// A null argument throws here.
-			if (this.value == other.value) return 0;
-
-			if (this.value < other.value) return -1;
-
-			return 1;
+			return this.value.CompareTo(other.value);
 		}
 
 		protected uint displayPrecision;

@@ -61,7 +61,11 @@ namespace ValmeNix.Views.ToolWindows
             dgvActiveCharacteristics.Rows.Clear();
             // With no set selected, both lists are left empty.
             if (selectedCharacteristicSet == null)
+            {
+                lvCharacteristics.EndEdit();
+                dgvActiveCharacteristics.EndEdit();
                 return;
+            }
 
             foreach (Characteristic ch in selectedCharacteristicSet.Characteristics.OrderBy(x => x.Index))
             {
@@ -341,10 +345,10 @@ namespace ValmeNix.Views.ToolWindows
             Characteristic ch = (Characteristic)e.Row.Tag;
             if (!e.Column.Equals(dgvActiveCharacteristics.Columns["C2"]))
                 return;
-            string s = e.Value.ToString();
-            // The weight column's DataType is double, so the new value is cast straight into
-            // Force. Changes to the name column are ignored.
-            ch.Force = (double)e.Value;
+            string s = Convert.ToString(e.Value);
+            // The weight is converted into Force whatever number type the editor commits; a
+            // cleared cell gives 0. Changes to the name column are ignored.
+            ch.Force = Convert.ToDouble(e.Value);
         }
 
         private void DgvActiveCharacteristics_CellBeginEdit(object sender, GridViewCellCancelEventArgs e)
