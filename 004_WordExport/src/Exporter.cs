@@ -210,8 +210,9 @@ namespace WordExport
 
                 // Content is inserted at each placeholder hyperlink whose text matches a generated
                 // file name. A placeholder whose file is not in the temp directory is left as it
-                // stands.
-                foreach (wd.Hyperlink hyperlink in doc.Hyperlinks)
+                // stands. The links are walked from a list taken first, because an insertion
+                // replaces its link in the document's collection.
+                foreach (wd.Hyperlink hyperlink in doc.Hyperlinks.Cast<wd.Hyperlink>().ToList())
                 {
 
                     Logger.GetLogger().Debug(string.Format("Word Exporter - Inserting {0}", hyperlink.Range));
@@ -279,10 +280,9 @@ namespace WordExport
                 }
 
                 Logger.GetLogger().Debug("Word Exporter - deleting old hyperlinks");
-                // Runs only after the insertion pass, so the hyperlink collection is not changed
-                // while the first loop walks it. Only the chart placeholders are removed; table
-                // links are left to the content InsertFile put over them.
-                foreach (wd.Hyperlink hyperlink in doc.Hyperlinks)
+                // Runs only after the insertion pass. Only the chart placeholders are removed;
+                // table links are left to the content InsertFile put over them.
+                foreach (wd.Hyperlink hyperlink in doc.Hyperlinks.Cast<wd.Hyperlink>().ToList())
                 {
                     if (COMP(hyperlink.Range.Text, project.KCS_CHART_1_ID))
                     {
@@ -316,7 +316,7 @@ namespace WordExport
 
             Open(ExportMode.PRC);
             string tempFolderPAR = Manager.GetTempDirectory();
-            foreach (wd.Hyperlink hyperlink in doc.Hyperlinks)
+            foreach (wd.Hyperlink hyperlink in doc.Hyperlinks.Cast<wd.Hyperlink>().ToList())
             {
 
                 Logger.GetLogger().Debug(string.Format("Word Exporter - Inserting {0}", hyperlink.Range));
@@ -422,7 +422,7 @@ namespace WordExport
             }
 
             Logger.GetLogger().Debug("Word Exporter - deleting old hyperlinks");
-            foreach (wd.Hyperlink hyperlink in doc.Hyperlinks)
+            foreach (wd.Hyperlink hyperlink in doc.Hyperlinks.Cast<wd.Hyperlink>().ToList())
             {
                 if (COMP(hyperlink.Range.Text, project.PRC_CHART_1_ID))
                 {
