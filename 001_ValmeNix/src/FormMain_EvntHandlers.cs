@@ -496,14 +496,15 @@ namespace ValmeNix
                 if (Math.Round(sum_filtered, 4) != 1)
                 {
                     this.lbPRCCharacteristicsWeightSUM.ForeColor = System.Drawing.Color.Red;
-                    // This label is shared with the KCS section above, so the PRC result decides
-                    // its final visibility whenever both methods have a characteristic set.
                     this.lbCharacteristicsSumWarning.Visibility = ElementVisibility.Visible;
                 }
                 else
                 {
                     this.lbPRCCharacteristicsWeightSUM.ForeColor = System.Drawing.Color.Black;
-                    this.lbCharacteristicsSumWarning.Visibility = ElementVisibility.Hidden;
+                    // This label is shared with the KCS section above, so a warning that it
+                    // raised stays shown.
+                    if (this.lbKCSCharacteristicsWeightSUM.ForeColor != System.Drawing.Color.Red)
+                        this.lbCharacteristicsSumWarning.Visibility = ElementVisibility.Hidden;
                 }
 
             }
