@@ -131,6 +131,10 @@ namespace Torretor.Tests
             File.WriteAllText(path, "to nie jest projekt");
             Assert.Null(unziper.Open(path, out _));
             Assert.Equal("Błąd rozpakowywania archiwum projektu", unziper.Error);
+
+            File.Copy(Path.Combine(ImporterTests.Data, "transakcje.xlsx"), path, true);
+            Assert.Null(unziper.Open(path, out _));
+            Assert.Equal("Błąd rozpakowywania archiwum projektu", unziper.Error);
         }
 
         [Fact]

@@ -253,7 +253,9 @@ namespace ValmeNix.Core.Saving
                 {
                     foreach (ZipPackageEntry entry in zipPackage.ZipPackageEntries)
                     {
-                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, Path.GetFileName(entry.FileNameInZip)), FileMode.OpenOrCreate))
+                        if (!Path.GetFullPath(Path.Combine(targetPath, entry.FileNameInZip)).StartsWith(Path.GetFullPath(targetPath) + Path.DirectorySeparatorChar))
+                            throw new IOException("Entry outside the project folder: " + entry.FileNameInZip);
+                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
                         using (Stream inputStream = entry.OpenInputStream())
                         {
                             inputStream.CopyTo(outputStream);
@@ -360,7 +362,9 @@ namespace ValmeNix.Core.Saving
                 {
                     foreach (ZipPackageEntry entry in zipPackage.ZipPackageEntries)
                     {
-                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, Path.GetFileName(entry.FileNameInZip)), FileMode.OpenOrCreate))
+                        if (!Path.GetFullPath(Path.Combine(targetPath, entry.FileNameInZip)).StartsWith(Path.GetFullPath(targetPath) + Path.DirectorySeparatorChar))
+                            throw new IOException("Entry outside the project folder: " + entry.FileNameInZip);
+                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
                         using (Stream inputStream = entry.OpenInputStream())
                         {
                             inputStream.CopyTo(outputStream);
