@@ -111,7 +111,7 @@ namespace ValmeNix
             // that were just computed.
             ResumeCalculating();
 
-            ResetPRC_ToogleState();
+            ResetPRC_ToggleState();
 
             // Calc Price Map
             CalculateMethod();

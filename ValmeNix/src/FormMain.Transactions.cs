@@ -501,8 +501,8 @@ namespace ValmeNix
                 Logger.GetLogger().Debug("Setting toogle states");
                 // Both method toggles are reset after every successful import, because their
                 // results were prepared from the previous data.
-                ResetKCS_ToogleState();
-                ResetPRC_ToogleState();
+                ResetKCS_ToggleState();
+                ResetPRC_ToggleState();
 
                 Logger.GetLogger().Debug("Disable filtering");
                 // This runs after binding because it walks the columns produced by the new

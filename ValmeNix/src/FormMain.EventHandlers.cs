@@ -28,9 +28,9 @@ namespace ValmeNix
         /// and average of that source into the model and the editors, recalculates, and lets the
         /// user edit the values only in Manual mode. If neither button is on, nothing changes.
         /// </summary>
-        private void ResetKCS_ToogleState()
+        private void ResetKCS_ToggleState()
         {
-            Logger.GetLogger().Debug("Form Main - ResetKCS_ToogleState");
+            Logger.GetLogger().Debug("Form Main - ResetKCS_ToggleState");
             if (rbKCS_Manual.ToggleState == ToggleState.On)
             {
                 // Calculation is suspended while Cmin, Cmax and Cavg are copied one by one, so the
@@ -72,9 +72,9 @@ namespace ValmeNix
         /// Cmax are used. The editors are enabled only for Manual. Since each branch is checked on
         /// its own, the last button found on wins.
         /// </summary>
-        private void ResetPRC_ToogleState()
+        private void ResetPRC_ToggleState()
         {
-            Logger.GetLogger().Debug("Form Main - ResetPRC_ToogleState");
+            Logger.GetLogger().Debug("Form Main - ResetPRC_ToggleState");
             if (rbPRC_FromSelected.ToggleState == ToggleState.On)
             {
                 activeProject.PRC.SuspendCalculating();
@@ -120,24 +120,24 @@ namespace ValmeNix
 
         /// <summary>
         /// The three PRC radio handlers fire both for the button turned off and the one turned on,
-        /// so a switch may run ResetPRC_ToogleState twice; it only acts on the button that is on.
+        /// so a switch may run ResetPRC_ToggleState twice; it only acts on the button that is on.
         /// </summary>
         private void rbPRC_FromSelected_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             Logger.GetLogger().Debug("Form Main - rbPRC_FromSelected_ToggleStateChanged");
-            this.ResetPRC_ToogleState();
+            this.ResetPRC_ToggleState();
         }
 
         private void rbPRC_Manual_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             Logger.GetLogger().Debug("Form Main - rbPRC_Manual_ToggleStateChanged");
-            this.ResetPRC_ToogleState();
+            this.ResetPRC_ToggleState();
         }
         
         private void rbPRC_FromTable_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             Logger.GetLogger().Debug("Form Main - rbPRC_FromTable_ToggleStateChanged");
-            this.ResetPRC_ToogleState();
+            this.ResetPRC_ToggleState();
         }
 
         private void tbCMin_KCS_ValueChanged(object sender, EventArgs e)
@@ -387,7 +387,7 @@ namespace ValmeNix
             //parameters
             rbKCS_FromTable.ToggleState = (project.KCS.CParamSource == KCS_CParamSource.FROM_TABLE) ? ToggleState.On : ToggleState.Off;
             rbKCS_Manual.ToggleState = (project.KCS.CParamSource == KCS_CParamSource.MANUAL) ? ToggleState.On : ToggleState.Off;
-            // Setting the KCS radios runs ResetKCS_ToogleState. That recalculates from the stored
+            // Setting the KCS radios runs ResetKCS_ToggleState. That recalculates from the stored
             // source values, so the editors and labels below are filled afterwards from the
             // resulting model state.
             rgbKCS_CParams.Enabled = rbKCS_Manual.IsChecked;

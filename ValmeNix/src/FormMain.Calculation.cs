@@ -570,7 +570,7 @@ namespace ValmeNix
         void rbKCS_Manual_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             Logger.GetLogger().Debug("Form Main - rbKCS_Manual_ToggleStateChanged");
-            ResetKCS_ToogleState();
+            ResetKCS_ToggleState();
         }
 
         /// <summary>
@@ -579,7 +579,7 @@ namespace ValmeNix
         void rbKCS_FromTable_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             Logger.GetLogger().Debug("Form Main - rbKCS_FromTable_ToggleStateChanged");
-            ResetKCS_ToogleState();
+            ResetKCS_ToggleState();
         }
     }
 }
