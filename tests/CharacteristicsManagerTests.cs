@@ -34,10 +34,10 @@ namespace Torretor.Tests
             RadListView sets = UiDriver.Field<RadListView>(manager, "lvSets");
             RadListView available = UiDriver.Field<RadListView>(manager, "lvCharacteristics");
             RadGridView active = UiDriver.Field<RadGridView>(manager, "dgvActiveCharacteristics");
-            UiDriver.Controls(manager).OfType<RadButton>().First(b => b.Name == "btAdd_1").PerformClick();
+            UiDriver.Controls(manager).OfType<RadButton>().First(b => b.Name == "btAddSet").PerformClick();
             UiDriver.WithDialogs(() => UiDriver.DoubleClick(sets, 0), dialog => Rename(dialog, "Mieszkania"));
             sets.SelectedIndex = 0;
-            UiDriver.Controls(manager).OfType<RadButton>().First(b => b.Name == "btAdd_2").PerformClick();
+            UiDriver.Controls(manager).OfType<RadButton>().First(b => b.Name == "btAddCharacteristic").PerformClick();
             UiDriver.WithDialogs(() => UiDriver.DoubleClick(available, 0), dialog => Rename(dialog, "Piętro"));
             available.SelectedIndex = 0;
             UiDriver.WithDialogs(() => UiDriver.Controls(manager).OfType<RadButton>().First(b => b.Name == "btEditMarks").PerformClick(), marks =>
@@ -52,7 +52,7 @@ namespace Torretor.Tests
                 Click(marks, "Zapisz i zakończ");
             });
             available.SelectedIndex = 0;
-            UiDriver.Controls(manager).OfType<RadButton>().First(b => b.Name == "btSet").PerformClick();
+            UiDriver.Controls(manager).OfType<RadButton>().First(b => b.Name == "btMakeActive").PerformClick();
             UiDriver.TypeCell(active, 0, "C2", "100");
         }
 
@@ -96,12 +96,12 @@ namespace Torretor.Tests
                     // After the middle one of three sets is deleted, "up" on the last moves it one place.
                     RadListView sets = UiDriver.Field<RadListView>(form, "lvSets");
                     System.Action<string> press = name => UiDriver.Controls(form).OfType<RadButton>().First(b => b.Name == name).PerformClick();
-                    press("btAdd_1");
-                    press("btAdd_1");
+                    press("btAddSet");
+                    press("btAddSet");
                     sets.SelectedIndex = 1;
-                    press("btDelete_1");
+                    press("btDeleteSet");
                     sets.SelectedIndex = 1;
-                    press("btUp_1");
+                    press("btSetUp");
                     Assert.Equal(new[] { "Zestaw cech 3", "Mieszkania" }, manager.CharacteristicsSets.Select(s => s.Name));
                     Assert.Equal(2, manager.CharacteristicsSets.Select(s => s.Index).Distinct().Count());
                     UiDriver.WithDialogs(() => Click(form, "Anuluj i zakończ bez zapisywania"), question => UiDriver.Click(question, "Tak"));

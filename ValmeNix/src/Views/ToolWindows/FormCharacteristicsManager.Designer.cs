@@ -24,28 +24,28 @@ namespace ValmeNix.Views.ToolWindows
             this.splitPanel1 = new Telerik.WinControls.UI.SplitPanel();
             this.rscSets = new Telerik.WinControls.UI.RadSplitContainer();
             this.splitPanel4 = new Telerik.WinControls.UI.SplitPanel();
-            this.lb1 = new Telerik.WinControls.UI.RadLabel();
+            this.lbSetSelection = new Telerik.WinControls.UI.RadLabel();
             this.splitPanel5 = new Telerik.WinControls.UI.SplitPanel();
-            this.btDelete_1 = new Telerik.WinControls.UI.RadButton();
-            this.btAdd_1 = new Telerik.WinControls.UI.RadButton();
-            this.btDown_1 = new Telerik.WinControls.UI.RadButton();
-            this.btUp_1 = new Telerik.WinControls.UI.RadButton();
+            this.btDeleteSet = new Telerik.WinControls.UI.RadButton();
+            this.btAddSet = new Telerik.WinControls.UI.RadButton();
+            this.btSetDown = new Telerik.WinControls.UI.RadButton();
+            this.btSetUp = new Telerik.WinControls.UI.RadButton();
             this.lvSets = new Telerik.WinControls.UI.RadListView();
             this.splitPanel2 = new Telerik.WinControls.UI.SplitPanel();
             this.rscCharacteristics = new Telerik.WinControls.UI.RadSplitContainer();
             this.splitPanel6 = new Telerik.WinControls.UI.SplitPanel();
-            this.lb2 = new Telerik.WinControls.UI.RadLabel();
+            this.lbSetEditing = new Telerik.WinControls.UI.RadLabel();
             this.splitPanel7 = new Telerik.WinControls.UI.SplitPanel();
             this.btEditMarks = new Telerik.WinControls.UI.RadButton();
             this.dgvActiveCharacteristics = new Telerik.WinControls.UI.RadGridView();
-            this.btUnset = new Telerik.WinControls.UI.RadButton();
-            this.btSet = new Telerik.WinControls.UI.RadButton();
-            this.lb4 = new Telerik.WinControls.UI.RadLabel();
-            this.btDown_3 = new Telerik.WinControls.UI.RadButton();
-            this.btUp_3 = new Telerik.WinControls.UI.RadButton();
-            this.lb3 = new Telerik.WinControls.UI.RadLabel();
-            this.btDelete_2 = new Telerik.WinControls.UI.RadButton();
-            this.btAdd_2 = new Telerik.WinControls.UI.RadButton();
+            this.btMakeAvailable = new Telerik.WinControls.UI.RadButton();
+            this.btMakeActive = new Telerik.WinControls.UI.RadButton();
+            this.lbActiveCharacteristics = new Telerik.WinControls.UI.RadLabel();
+            this.btActiveCharacteristicDown = new Telerik.WinControls.UI.RadButton();
+            this.btActiveCharacteristicUp = new Telerik.WinControls.UI.RadButton();
+            this.lbAvailableCharacteristics = new Telerik.WinControls.UI.RadLabel();
+            this.btDeleteCharacteristic = new Telerik.WinControls.UI.RadButton();
+            this.btAddCharacteristic = new Telerik.WinControls.UI.RadButton();
             this.lvCharacteristics = new Telerik.WinControls.UI.RadListView();
             this.btSaveAndExit = new Telerik.WinControls.UI.RadMenuItem();
             this.btCancel = new Telerik.WinControls.UI.RadMenuItem();
@@ -55,8 +55,8 @@ namespace ValmeNix.Views.ToolWindows
             this.btImportAndUnion = new Telerik.WinControls.UI.RadMenuItem();
             this.btExport = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenu = new Telerik.WinControls.UI.RadMenu();
-            this.btCopy_1 = new Telerik.WinControls.UI.RadButton();
-            this.btCopy_2 = new Telerik.WinControls.UI.RadButton();
+            this.btCopySet = new Telerik.WinControls.UI.RadButton();
+            this.btCopyCharacteristic = new Telerik.WinControls.UI.RadButton();
             ((System.ComponentModel.ISupportInitialize)(this.radStatusStrip1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radSplitContainer1)).BeginInit();
             this.radSplitContainer1.SuspendLayout();
@@ -66,13 +66,13 @@ namespace ValmeNix.Views.ToolWindows
             this.rscSets.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel4)).BeginInit();
             this.splitPanel4.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lb1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbSetSelection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel5)).BeginInit();
             this.splitPanel5.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.btDelete_1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btAdd_1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btDown_1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btUp_1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btDeleteSet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btAddSet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btSetDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btSetUp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lvSets)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel2)).BeginInit();
             this.splitPanel2.SuspendLayout();
@@ -80,24 +80,24 @@ namespace ValmeNix.Views.ToolWindows
             this.rscCharacteristics.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel6)).BeginInit();
             this.splitPanel6.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lb2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbSetEditing)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel7)).BeginInit();
             this.splitPanel7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btEditMarks)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvActiveCharacteristics)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvActiveCharacteristics.MasterTemplate)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btUnset)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btSet)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lb4)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btDown_3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btUp_3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lb3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btDelete_2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btAdd_2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btMakeAvailable)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btMakeActive)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbActiveCharacteristics)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btActiveCharacteristicDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btActiveCharacteristicUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbAvailableCharacteristics)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btDeleteCharacteristic)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btAddCharacteristic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lvCharacteristics)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radMenu)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btCopy_1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btCopy_2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btCopySet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btCopyCharacteristic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
             // 
@@ -167,7 +167,7 @@ namespace ValmeNix.Views.ToolWindows
             // 
             // splitPanel4
             // 
-            this.splitPanel4.Controls.Add(this.lb1);
+            this.splitPanel4.Controls.Add(this.lbSetSelection);
             this.splitPanel4.Location = new System.Drawing.Point(0, 0);
             this.splitPanel4.Name = "splitPanel4";
             this.splitPanel4.RootElement.MinSize = new System.Drawing.Size(25, 25);
@@ -178,25 +178,25 @@ namespace ValmeNix.Views.ToolWindows
             this.splitPanel4.TabStop = false;
             this.splitPanel4.Text = "splitPanel4";
             // 
-            // lb1
+            // lbSetSelection
             // 
-            this.lb1.AutoSize = false;
-            this.lb1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lb1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            this.lb1.Location = new System.Drawing.Point(0, 0);
-            this.lb1.Name = "lb1";
-            this.lb1.Size = new System.Drawing.Size(218, 26);
-            this.lb1.TabIndex = 0;
-            this.lb1.Text = "WYBÓR ZESTAWU CECH";
-            this.lb1.TextAlignment = System.Drawing.ContentAlignment.BottomCenter;
+            this.lbSetSelection.AutoSize = false;
+            this.lbSetSelection.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbSetSelection.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+            this.lbSetSelection.Location = new System.Drawing.Point(0, 0);
+            this.lbSetSelection.Name = "lbSetSelection";
+            this.lbSetSelection.Size = new System.Drawing.Size(218, 26);
+            this.lbSetSelection.TabIndex = 0;
+            this.lbSetSelection.Text = "WYBÓR ZESTAWU CECH";
+            this.lbSetSelection.TextAlignment = System.Drawing.ContentAlignment.BottomCenter;
             // 
             // splitPanel5
             // 
-            this.splitPanel5.Controls.Add(this.btCopy_1);
-            this.splitPanel5.Controls.Add(this.btDelete_1);
-            this.splitPanel5.Controls.Add(this.btAdd_1);
-            this.splitPanel5.Controls.Add(this.btDown_1);
-            this.splitPanel5.Controls.Add(this.btUp_1);
+            this.splitPanel5.Controls.Add(this.btCopySet);
+            this.splitPanel5.Controls.Add(this.btDeleteSet);
+            this.splitPanel5.Controls.Add(this.btAddSet);
+            this.splitPanel5.Controls.Add(this.btSetDown);
+            this.splitPanel5.Controls.Add(this.btSetUp);
             this.splitPanel5.Controls.Add(this.lvSets);
             this.splitPanel5.Location = new System.Drawing.Point(0, 30);
             this.splitPanel5.Name = "splitPanel5";
@@ -208,73 +208,73 @@ namespace ValmeNix.Views.ToolWindows
             this.splitPanel5.TabStop = false;
             this.splitPanel5.Text = "splitPanel5";
             // 
-            // btDelete_1
+            // btDeleteSet
             // 
-            this.btDelete_1.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.btDelete_1.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btDelete_1.Image = global::ValmeNix.Properties.Resources.minus_22;
-            this.btDelete_1.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btDelete_1.Location = new System.Drawing.Point(77, 339);
-            this.btDelete_1.MaximumSize = new System.Drawing.Size(30, 30);
-            this.btDelete_1.MinimumSize = new System.Drawing.Size(30, 30);
-            this.btDelete_1.Name = "btDelete_1";
-            this.btDelete_1.RootElement.MaxSize = new System.Drawing.Size(30, 30);
-            this.btDelete_1.RootElement.MinSize = new System.Drawing.Size(30, 30);
-            this.btDelete_1.Size = new System.Drawing.Size(30, 30);
-            this.btDelete_1.TabIndex = 4;
-            this.btDelete_1.Text = "Usuń";
-            this.btDelete_1.Click += new System.EventHandler(this.btDelete_1_Click);
+            this.btDeleteSet.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btDeleteSet.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btDeleteSet.Image = global::ValmeNix.Properties.Resources.minus_22;
+            this.btDeleteSet.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btDeleteSet.Location = new System.Drawing.Point(77, 339);
+            this.btDeleteSet.MaximumSize = new System.Drawing.Size(30, 30);
+            this.btDeleteSet.MinimumSize = new System.Drawing.Size(30, 30);
+            this.btDeleteSet.Name = "btDeleteSet";
+            this.btDeleteSet.RootElement.MaxSize = new System.Drawing.Size(30, 30);
+            this.btDeleteSet.RootElement.MinSize = new System.Drawing.Size(30, 30);
+            this.btDeleteSet.Size = new System.Drawing.Size(30, 30);
+            this.btDeleteSet.TabIndex = 4;
+            this.btDeleteSet.Text = "Usuń";
+            this.btDeleteSet.Click += new System.EventHandler(this.btDeleteSet_Click);
             // 
-            // btAdd_1
+            // btAddSet
             // 
-            this.btAdd_1.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.btAdd_1.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btAdd_1.Image = global::ValmeNix.Properties.Resources.plus_22;
-            this.btAdd_1.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btAdd_1.Location = new System.Drawing.Point(41, 339);
-            this.btAdd_1.MaximumSize = new System.Drawing.Size(30, 30);
-            this.btAdd_1.MinimumSize = new System.Drawing.Size(30, 30);
-            this.btAdd_1.Name = "btAdd_1";
-            this.btAdd_1.RootElement.MaxSize = new System.Drawing.Size(30, 30);
-            this.btAdd_1.RootElement.MinSize = new System.Drawing.Size(30, 30);
-            this.btAdd_1.Size = new System.Drawing.Size(30, 30);
-            this.btAdd_1.TabIndex = 3;
-            this.btAdd_1.Text = "Dodaj";
-            this.btAdd_1.Click += new System.EventHandler(this.btAdd_1_Click);
+            this.btAddSet.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btAddSet.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btAddSet.Image = global::ValmeNix.Properties.Resources.plus_22;
+            this.btAddSet.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btAddSet.Location = new System.Drawing.Point(41, 339);
+            this.btAddSet.MaximumSize = new System.Drawing.Size(30, 30);
+            this.btAddSet.MinimumSize = new System.Drawing.Size(30, 30);
+            this.btAddSet.Name = "btAddSet";
+            this.btAddSet.RootElement.MaxSize = new System.Drawing.Size(30, 30);
+            this.btAddSet.RootElement.MinSize = new System.Drawing.Size(30, 30);
+            this.btAddSet.Size = new System.Drawing.Size(30, 30);
+            this.btAddSet.TabIndex = 3;
+            this.btAddSet.Text = "Dodaj";
+            this.btAddSet.Click += new System.EventHandler(this.btAddSet_Click);
             // 
-            // btDown_1
+            // btSetDown
             // 
-            this.btDown_1.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.btDown_1.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btDown_1.Image = global::ValmeNix.Properties.Resources.down_22;
-            this.btDown_1.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btDown_1.Location = new System.Drawing.Point(183, 179);
-            this.btDown_1.MaximumSize = new System.Drawing.Size(30, 35);
-            this.btDown_1.MinimumSize = new System.Drawing.Size(30, 35);
-            this.btDown_1.Name = "btDown_1";
-            this.btDown_1.RootElement.MaxSize = new System.Drawing.Size(30, 35);
-            this.btDown_1.RootElement.MinSize = new System.Drawing.Size(30, 35);
-            this.btDown_1.Size = new System.Drawing.Size(30, 35);
-            this.btDown_1.TabIndex = 2;
-            this.btDown_1.Text = "Przesuń w dół";
-            this.btDown_1.Click += new System.EventHandler(this.btDown_1_Click);
+            this.btSetDown.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.btSetDown.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btSetDown.Image = global::ValmeNix.Properties.Resources.down_22;
+            this.btSetDown.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btSetDown.Location = new System.Drawing.Point(183, 179);
+            this.btSetDown.MaximumSize = new System.Drawing.Size(30, 35);
+            this.btSetDown.MinimumSize = new System.Drawing.Size(30, 35);
+            this.btSetDown.Name = "btSetDown";
+            this.btSetDown.RootElement.MaxSize = new System.Drawing.Size(30, 35);
+            this.btSetDown.RootElement.MinSize = new System.Drawing.Size(30, 35);
+            this.btSetDown.Size = new System.Drawing.Size(30, 35);
+            this.btSetDown.TabIndex = 2;
+            this.btSetDown.Text = "Przesuń w dół";
+            this.btSetDown.Click += new System.EventHandler(this.btSetDown_Click);
             // 
-            // btUp_1
+            // btSetUp
             // 
-            this.btUp_1.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.btUp_1.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btUp_1.Image = global::ValmeNix.Properties.Resources.up_22;
-            this.btUp_1.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btUp_1.Location = new System.Drawing.Point(183, 143);
-            this.btUp_1.MaximumSize = new System.Drawing.Size(30, 35);
-            this.btUp_1.MinimumSize = new System.Drawing.Size(30, 35);
-            this.btUp_1.Name = "btUp_1";
-            this.btUp_1.RootElement.MaxSize = new System.Drawing.Size(30, 35);
-            this.btUp_1.RootElement.MinSize = new System.Drawing.Size(30, 35);
-            this.btUp_1.Size = new System.Drawing.Size(30, 35);
-            this.btUp_1.TabIndex = 1;
-            this.btUp_1.Text = "Przesuń w górę";
-            this.btUp_1.Click += new System.EventHandler(this.btUp_1_Click);
+            this.btSetUp.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.btSetUp.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btSetUp.Image = global::ValmeNix.Properties.Resources.up_22;
+            this.btSetUp.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btSetUp.Location = new System.Drawing.Point(183, 143);
+            this.btSetUp.MaximumSize = new System.Drawing.Size(30, 35);
+            this.btSetUp.MinimumSize = new System.Drawing.Size(30, 35);
+            this.btSetUp.Name = "btSetUp";
+            this.btSetUp.RootElement.MaxSize = new System.Drawing.Size(30, 35);
+            this.btSetUp.RootElement.MinSize = new System.Drawing.Size(30, 35);
+            this.btSetUp.Size = new System.Drawing.Size(30, 35);
+            this.btSetUp.TabIndex = 1;
+            this.btSetUp.Text = "Przesuń w górę";
+            this.btSetUp.Click += new System.EventHandler(this.btSetUp_Click);
             // 
             // lvSets
             // 
@@ -325,7 +325,7 @@ namespace ValmeNix.Views.ToolWindows
             // 
             // splitPanel6
             // 
-            this.splitPanel6.Controls.Add(this.lb2);
+            this.splitPanel6.Controls.Add(this.lbSetEditing);
             this.splitPanel6.Location = new System.Drawing.Point(0, 0);
             this.splitPanel6.Name = "splitPanel6";
             this.splitPanel6.RootElement.MinSize = new System.Drawing.Size(25, 25);
@@ -336,33 +336,33 @@ namespace ValmeNix.Views.ToolWindows
             this.splitPanel6.TabStop = false;
             this.splitPanel6.Text = "splitPanel6";
             // 
-            // lb2
+            // lbSetEditing
             // 
-            this.lb2.AutoSize = false;
-            this.lb2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lb2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            this.lb2.Location = new System.Drawing.Point(0, 0);
-            this.lb2.Name = "lb2";
-            this.lb2.Size = new System.Drawing.Size(616, 26);
-            this.lb2.TabIndex = 1;
-            this.lb2.Text = "EDYCJA WYBRANEGO ZESTAWU CECH";
-            this.lb2.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbSetEditing.AutoSize = false;
+            this.lbSetEditing.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbSetEditing.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+            this.lbSetEditing.Location = new System.Drawing.Point(0, 0);
+            this.lbSetEditing.Name = "lbSetEditing";
+            this.lbSetEditing.Size = new System.Drawing.Size(616, 26);
+            this.lbSetEditing.TabIndex = 1;
+            this.lbSetEditing.Text = "EDYCJA WYBRANEGO ZESTAWU CECH";
+            this.lbSetEditing.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // splitPanel7
             // 
             this.splitPanel7.AccessibleDescription = "";
             this.splitPanel7.AccessibleName = "";
-            this.splitPanel7.Controls.Add(this.btCopy_2);
+            this.splitPanel7.Controls.Add(this.btCopyCharacteristic);
             this.splitPanel7.Controls.Add(this.btEditMarks);
             this.splitPanel7.Controls.Add(this.dgvActiveCharacteristics);
-            this.splitPanel7.Controls.Add(this.btUnset);
-            this.splitPanel7.Controls.Add(this.btSet);
-            this.splitPanel7.Controls.Add(this.lb4);
-            this.splitPanel7.Controls.Add(this.btDown_3);
-            this.splitPanel7.Controls.Add(this.btUp_3);
-            this.splitPanel7.Controls.Add(this.lb3);
-            this.splitPanel7.Controls.Add(this.btDelete_2);
-            this.splitPanel7.Controls.Add(this.btAdd_2);
+            this.splitPanel7.Controls.Add(this.btMakeAvailable);
+            this.splitPanel7.Controls.Add(this.btMakeActive);
+            this.splitPanel7.Controls.Add(this.lbActiveCharacteristics);
+            this.splitPanel7.Controls.Add(this.btActiveCharacteristicDown);
+            this.splitPanel7.Controls.Add(this.btActiveCharacteristicUp);
+            this.splitPanel7.Controls.Add(this.lbAvailableCharacteristics);
+            this.splitPanel7.Controls.Add(this.btDeleteCharacteristic);
+            this.splitPanel7.Controls.Add(this.btAddCharacteristic);
             this.splitPanel7.Controls.Add(this.lvCharacteristics);
             this.splitPanel7.Location = new System.Drawing.Point(0, 30);
             this.splitPanel7.Name = "splitPanel7";
@@ -404,131 +404,131 @@ namespace ValmeNix.Views.ToolWindows
             this.dgvActiveCharacteristics.TabIndex = 16;
             this.dgvActiveCharacteristics.Text = "radGridView1";
             // 
-            // btUnset
+            // btMakeAvailable
             // 
-            this.btUnset.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.btUnset.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btUnset.Image = global::ValmeNix.Properties.Resources.left_22;
-            this.btUnset.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btUnset.Location = new System.Drawing.Point(277, 179);
-            this.btUnset.MaximumSize = new System.Drawing.Size(30, 35);
-            this.btUnset.MinimumSize = new System.Drawing.Size(30, 35);
-            this.btUnset.Name = "btUnset";
-            this.btUnset.RootElement.MaxSize = new System.Drawing.Size(30, 35);
-            this.btUnset.RootElement.MinSize = new System.Drawing.Size(30, 35);
-            this.btUnset.Size = new System.Drawing.Size(30, 35);
-            this.btUnset.TabIndex = 15;
-            this.btUnset.Text = "Przesuń w dół";
-            this.btUnset.Click += new System.EventHandler(this.btUnset_Click);
+            this.btMakeAvailable.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.btMakeAvailable.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btMakeAvailable.Image = global::ValmeNix.Properties.Resources.left_22;
+            this.btMakeAvailable.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btMakeAvailable.Location = new System.Drawing.Point(277, 179);
+            this.btMakeAvailable.MaximumSize = new System.Drawing.Size(30, 35);
+            this.btMakeAvailable.MinimumSize = new System.Drawing.Size(30, 35);
+            this.btMakeAvailable.Name = "btMakeAvailable";
+            this.btMakeAvailable.RootElement.MaxSize = new System.Drawing.Size(30, 35);
+            this.btMakeAvailable.RootElement.MinSize = new System.Drawing.Size(30, 35);
+            this.btMakeAvailable.Size = new System.Drawing.Size(30, 35);
+            this.btMakeAvailable.TabIndex = 15;
+            this.btMakeAvailable.Text = "Przesuń w dół";
+            this.btMakeAvailable.Click += new System.EventHandler(this.btMakeAvailable_Click);
             // 
-            // btSet
+            // btMakeActive
             // 
-            this.btSet.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.btSet.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btSet.Image = global::ValmeNix.Properties.Resources.right_22;
-            this.btSet.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btSet.Location = new System.Drawing.Point(277, 143);
-            this.btSet.MaximumSize = new System.Drawing.Size(30, 35);
-            this.btSet.MinimumSize = new System.Drawing.Size(30, 35);
-            this.btSet.Name = "btSet";
-            this.btSet.RootElement.MaxSize = new System.Drawing.Size(30, 35);
-            this.btSet.RootElement.MinSize = new System.Drawing.Size(30, 35);
-            this.btSet.Size = new System.Drawing.Size(30, 35);
-            this.btSet.TabIndex = 14;
-            this.btSet.Text = "Przesuń w górę";
-            this.btSet.Click += new System.EventHandler(this.btSet_Click);
+            this.btMakeActive.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.btMakeActive.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btMakeActive.Image = global::ValmeNix.Properties.Resources.right_22;
+            this.btMakeActive.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btMakeActive.Location = new System.Drawing.Point(277, 143);
+            this.btMakeActive.MaximumSize = new System.Drawing.Size(30, 35);
+            this.btMakeActive.MinimumSize = new System.Drawing.Size(30, 35);
+            this.btMakeActive.Name = "btMakeActive";
+            this.btMakeActive.RootElement.MaxSize = new System.Drawing.Size(30, 35);
+            this.btMakeActive.RootElement.MinSize = new System.Drawing.Size(30, 35);
+            this.btMakeActive.Size = new System.Drawing.Size(30, 35);
+            this.btMakeActive.TabIndex = 14;
+            this.btMakeActive.Text = "Przesuń w górę";
+            this.btMakeActive.Click += new System.EventHandler(this.btMakeActive_Click);
             // 
-            // lb4
+            // lbActiveCharacteristics
             // 
-            this.lb4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.lbActiveCharacteristics.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.lb4.AutoSize = false;
-            this.lb4.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lb4.Location = new System.Drawing.Point(321, 4);
-            this.lb4.Name = "lb4";
-            this.lb4.Size = new System.Drawing.Size(250, 41);
-            this.lb4.TabIndex = 13;
-            this.lb4.Text = "Cechy aktywne";
-            this.lb4.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbActiveCharacteristics.AutoSize = false;
+            this.lbActiveCharacteristics.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lbActiveCharacteristics.Location = new System.Drawing.Point(321, 4);
+            this.lbActiveCharacteristics.Name = "lbActiveCharacteristics";
+            this.lbActiveCharacteristics.Size = new System.Drawing.Size(250, 41);
+            this.lbActiveCharacteristics.TabIndex = 13;
+            this.lbActiveCharacteristics.Text = "Cechy aktywne";
+            this.lbActiveCharacteristics.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // btDown_3
+            // btActiveCharacteristicDown
             // 
-            this.btDown_3.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.btDown_3.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btDown_3.Image = global::ValmeNix.Properties.Resources.down_22;
-            this.btDown_3.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btDown_3.Location = new System.Drawing.Point(577, 179);
-            this.btDown_3.MaximumSize = new System.Drawing.Size(30, 35);
-            this.btDown_3.MinimumSize = new System.Drawing.Size(30, 35);
-            this.btDown_3.Name = "btDown_3";
-            this.btDown_3.RootElement.MaxSize = new System.Drawing.Size(30, 35);
-            this.btDown_3.RootElement.MinSize = new System.Drawing.Size(30, 35);
-            this.btDown_3.Size = new System.Drawing.Size(30, 35);
-            this.btDown_3.TabIndex = 10;
-            this.btDown_3.Text = "Przesuń w dół";
-            this.btDown_3.Click += new System.EventHandler(this.btDown_3_Click);
+            this.btActiveCharacteristicDown.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.btActiveCharacteristicDown.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btActiveCharacteristicDown.Image = global::ValmeNix.Properties.Resources.down_22;
+            this.btActiveCharacteristicDown.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btActiveCharacteristicDown.Location = new System.Drawing.Point(577, 179);
+            this.btActiveCharacteristicDown.MaximumSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicDown.MinimumSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicDown.Name = "btActiveCharacteristicDown";
+            this.btActiveCharacteristicDown.RootElement.MaxSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicDown.RootElement.MinSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicDown.Size = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicDown.TabIndex = 10;
+            this.btActiveCharacteristicDown.Text = "Przesuń w dół";
+            this.btActiveCharacteristicDown.Click += new System.EventHandler(this.btActiveCharacteristicDown_Click);
             // 
-            // btUp_3
+            // btActiveCharacteristicUp
             // 
-            this.btUp_3.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.btUp_3.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btUp_3.Image = global::ValmeNix.Properties.Resources.up_22;
-            this.btUp_3.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btUp_3.Location = new System.Drawing.Point(577, 143);
-            this.btUp_3.MaximumSize = new System.Drawing.Size(30, 35);
-            this.btUp_3.MinimumSize = new System.Drawing.Size(30, 35);
-            this.btUp_3.Name = "btUp_3";
-            this.btUp_3.RootElement.MaxSize = new System.Drawing.Size(30, 35);
-            this.btUp_3.RootElement.MinSize = new System.Drawing.Size(30, 35);
-            this.btUp_3.Size = new System.Drawing.Size(30, 35);
-            this.btUp_3.TabIndex = 9;
-            this.btUp_3.Text = "Przesuń w górę";
-            this.btUp_3.Click += new System.EventHandler(this.btUp_3_Click);
+            this.btActiveCharacteristicUp.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.btActiveCharacteristicUp.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btActiveCharacteristicUp.Image = global::ValmeNix.Properties.Resources.up_22;
+            this.btActiveCharacteristicUp.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btActiveCharacteristicUp.Location = new System.Drawing.Point(577, 143);
+            this.btActiveCharacteristicUp.MaximumSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicUp.MinimumSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicUp.Name = "btActiveCharacteristicUp";
+            this.btActiveCharacteristicUp.RootElement.MaxSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicUp.RootElement.MinSize = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicUp.Size = new System.Drawing.Size(30, 35);
+            this.btActiveCharacteristicUp.TabIndex = 9;
+            this.btActiveCharacteristicUp.Text = "Przesuń w górę";
+            this.btActiveCharacteristicUp.Click += new System.EventHandler(this.btActiveCharacteristicUp_Click);
             // 
-            // lb3
+            // lbAvailableCharacteristics
             // 
-            this.lb3.AutoSize = false;
-            this.lb3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lb3.Location = new System.Drawing.Point(9, 4);
-            this.lb3.Name = "lb3";
-            this.lb3.Size = new System.Drawing.Size(263, 41);
-            this.lb3.TabIndex = 7;
-            this.lb3.Text = "Cechy dostępne";
-            this.lb3.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbAvailableCharacteristics.AutoSize = false;
+            this.lbAvailableCharacteristics.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lbAvailableCharacteristics.Location = new System.Drawing.Point(9, 4);
+            this.lbAvailableCharacteristics.Name = "lbAvailableCharacteristics";
+            this.lbAvailableCharacteristics.Size = new System.Drawing.Size(263, 41);
+            this.lbAvailableCharacteristics.TabIndex = 7;
+            this.lbAvailableCharacteristics.Text = "Cechy dostępne";
+            this.lbAvailableCharacteristics.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // btDelete_2
+            // btDeleteCharacteristic
             // 
-            this.btDelete_2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btDelete_2.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btDelete_2.Image = global::ValmeNix.Properties.Resources.minus_22;
-            this.btDelete_2.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btDelete_2.Location = new System.Drawing.Point(45, 308);
-            this.btDelete_2.MaximumSize = new System.Drawing.Size(30, 30);
-            this.btDelete_2.MinimumSize = new System.Drawing.Size(30, 30);
-            this.btDelete_2.Name = "btDelete_2";
-            this.btDelete_2.RootElement.MaxSize = new System.Drawing.Size(30, 30);
-            this.btDelete_2.RootElement.MinSize = new System.Drawing.Size(30, 30);
-            this.btDelete_2.Size = new System.Drawing.Size(30, 30);
-            this.btDelete_2.TabIndex = 6;
-            this.btDelete_2.Text = "Usuń";
-            this.btDelete_2.Click += new System.EventHandler(this.btDelete_2_Click);
+            this.btDeleteCharacteristic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btDeleteCharacteristic.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btDeleteCharacteristic.Image = global::ValmeNix.Properties.Resources.minus_22;
+            this.btDeleteCharacteristic.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btDeleteCharacteristic.Location = new System.Drawing.Point(45, 308);
+            this.btDeleteCharacteristic.MaximumSize = new System.Drawing.Size(30, 30);
+            this.btDeleteCharacteristic.MinimumSize = new System.Drawing.Size(30, 30);
+            this.btDeleteCharacteristic.Name = "btDeleteCharacteristic";
+            this.btDeleteCharacteristic.RootElement.MaxSize = new System.Drawing.Size(30, 30);
+            this.btDeleteCharacteristic.RootElement.MinSize = new System.Drawing.Size(30, 30);
+            this.btDeleteCharacteristic.Size = new System.Drawing.Size(30, 30);
+            this.btDeleteCharacteristic.TabIndex = 6;
+            this.btDeleteCharacteristic.Text = "Usuń";
+            this.btDeleteCharacteristic.Click += new System.EventHandler(this.btDeleteCharacteristic_Click);
             // 
-            // btAdd_2
+            // btAddCharacteristic
             // 
-            this.btAdd_2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btAdd_2.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btAdd_2.Image = global::ValmeNix.Properties.Resources.plus_22;
-            this.btAdd_2.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btAdd_2.Location = new System.Drawing.Point(9, 308);
-            this.btAdd_2.MaximumSize = new System.Drawing.Size(30, 30);
-            this.btAdd_2.MinimumSize = new System.Drawing.Size(30, 30);
-            this.btAdd_2.Name = "btAdd_2";
-            this.btAdd_2.RootElement.MaxSize = new System.Drawing.Size(30, 30);
-            this.btAdd_2.RootElement.MinSize = new System.Drawing.Size(30, 30);
-            this.btAdd_2.Size = new System.Drawing.Size(30, 30);
-            this.btAdd_2.TabIndex = 5;
-            this.btAdd_2.Text = "Dodaj";
-            this.btAdd_2.Click += new System.EventHandler(this.btAdd_2_Click);
+            this.btAddCharacteristic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btAddCharacteristic.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btAddCharacteristic.Image = global::ValmeNix.Properties.Resources.plus_22;
+            this.btAddCharacteristic.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btAddCharacteristic.Location = new System.Drawing.Point(9, 308);
+            this.btAddCharacteristic.MaximumSize = new System.Drawing.Size(30, 30);
+            this.btAddCharacteristic.MinimumSize = new System.Drawing.Size(30, 30);
+            this.btAddCharacteristic.Name = "btAddCharacteristic";
+            this.btAddCharacteristic.RootElement.MaxSize = new System.Drawing.Size(30, 30);
+            this.btAddCharacteristic.RootElement.MinSize = new System.Drawing.Size(30, 30);
+            this.btAddCharacteristic.Size = new System.Drawing.Size(30, 30);
+            this.btAddCharacteristic.TabIndex = 5;
+            this.btAddCharacteristic.Text = "Dodaj";
+            this.btAddCharacteristic.Click += new System.EventHandler(this.btAddCharacteristic_Click);
             // 
             // lvCharacteristics
             // 
@@ -630,39 +630,39 @@ namespace ValmeNix.Views.ToolWindows
             this.radMenu.TabIndex = 1;
             this.radMenu.Text = "Menu";
             // 
-            // btCopy_1
+            // btCopySet
             // 
-            this.btCopy_1.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.btCopy_1.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btCopy_1.Image = global::ValmeNix.Properties.Resources.copy_22;
-            this.btCopy_1.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btCopy_1.Location = new System.Drawing.Point(113, 339);
-            this.btCopy_1.MaximumSize = new System.Drawing.Size(30, 30);
-            this.btCopy_1.MinimumSize = new System.Drawing.Size(30, 30);
-            this.btCopy_1.Name = "btCopy_1";
-            this.btCopy_1.RootElement.MaxSize = new System.Drawing.Size(30, 30);
-            this.btCopy_1.RootElement.MinSize = new System.Drawing.Size(30, 30);
-            this.btCopy_1.Size = new System.Drawing.Size(30, 30);
-            this.btCopy_1.TabIndex = 5;
-            this.btCopy_1.Text = "Kopiuj";
-            this.btCopy_1.Click += new System.EventHandler(this.btCopy_1_Click);
+            this.btCopySet.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btCopySet.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btCopySet.Image = global::ValmeNix.Properties.Resources.copy_22;
+            this.btCopySet.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btCopySet.Location = new System.Drawing.Point(113, 339);
+            this.btCopySet.MaximumSize = new System.Drawing.Size(30, 30);
+            this.btCopySet.MinimumSize = new System.Drawing.Size(30, 30);
+            this.btCopySet.Name = "btCopySet";
+            this.btCopySet.RootElement.MaxSize = new System.Drawing.Size(30, 30);
+            this.btCopySet.RootElement.MinSize = new System.Drawing.Size(30, 30);
+            this.btCopySet.Size = new System.Drawing.Size(30, 30);
+            this.btCopySet.TabIndex = 5;
+            this.btCopySet.Text = "Kopiuj";
+            this.btCopySet.Click += new System.EventHandler(this.btCopySet_Click);
             // 
-            // btCopy_2
+            // btCopyCharacteristic
             // 
-            this.btCopy_2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btCopy_2.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.btCopy_2.Image = global::ValmeNix.Properties.Resources.copy_22;
-            this.btCopy_2.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btCopy_2.Location = new System.Drawing.Point(81, 308);
-            this.btCopy_2.MaximumSize = new System.Drawing.Size(30, 30);
-            this.btCopy_2.MinimumSize = new System.Drawing.Size(30, 30);
-            this.btCopy_2.Name = "btCopy_2";
-            this.btCopy_2.RootElement.MaxSize = new System.Drawing.Size(30, 30);
-            this.btCopy_2.RootElement.MinSize = new System.Drawing.Size(30, 30);
-            this.btCopy_2.Size = new System.Drawing.Size(30, 30);
-            this.btCopy_2.TabIndex = 6;
-            this.btCopy_2.Text = "Kopiuj";
-            this.btCopy_2.Click += new System.EventHandler(this.btCopy_2_Click);
+            this.btCopyCharacteristic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btCopyCharacteristic.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.btCopyCharacteristic.Image = global::ValmeNix.Properties.Resources.copy_22;
+            this.btCopyCharacteristic.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btCopyCharacteristic.Location = new System.Drawing.Point(81, 308);
+            this.btCopyCharacteristic.MaximumSize = new System.Drawing.Size(30, 30);
+            this.btCopyCharacteristic.MinimumSize = new System.Drawing.Size(30, 30);
+            this.btCopyCharacteristic.Name = "btCopyCharacteristic";
+            this.btCopyCharacteristic.RootElement.MaxSize = new System.Drawing.Size(30, 30);
+            this.btCopyCharacteristic.RootElement.MinSize = new System.Drawing.Size(30, 30);
+            this.btCopyCharacteristic.Size = new System.Drawing.Size(30, 30);
+            this.btCopyCharacteristic.TabIndex = 6;
+            this.btCopyCharacteristic.Text = "Kopiuj";
+            this.btCopyCharacteristic.Click += new System.EventHandler(this.btCopyCharacteristic_Click);
             // 
             // FormCharacteristicsManager
             // 
@@ -689,13 +689,13 @@ namespace ValmeNix.Views.ToolWindows
             this.rscSets.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel4)).EndInit();
             this.splitPanel4.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.lb1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbSetSelection)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel5)).EndInit();
             this.splitPanel5.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.btDelete_1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btAdd_1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btDown_1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btUp_1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btDeleteSet)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btAddSet)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btSetDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btSetUp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lvSets)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel2)).EndInit();
             this.splitPanel2.ResumeLayout(false);
@@ -703,24 +703,24 @@ namespace ValmeNix.Views.ToolWindows
             this.rscCharacteristics.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel6)).EndInit();
             this.splitPanel6.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.lb2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbSetEditing)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitPanel7)).EndInit();
             this.splitPanel7.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btEditMarks)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvActiveCharacteristics.MasterTemplate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvActiveCharacteristics)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btUnset)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btSet)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lb4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btDown_3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btUp_3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lb3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btDelete_2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btAdd_2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btMakeAvailable)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btMakeActive)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbActiveCharacteristics)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btActiveCharacteristicDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btActiveCharacteristicUp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbAvailableCharacteristics)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btDeleteCharacteristic)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btAddCharacteristic)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lvCharacteristics)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radMenu)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btCopy_1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btCopy_2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btCopySet)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btCopyCharacteristic)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -735,26 +735,26 @@ namespace ValmeNix.Views.ToolWindows
         private Telerik.WinControls.UI.SplitPanel splitPanel2;
         private Telerik.WinControls.UI.RadSplitContainer rscSets;
         private Telerik.WinControls.UI.SplitPanel splitPanel4;
-        private Telerik.WinControls.UI.RadLabel lb1;
+        private Telerik.WinControls.UI.RadLabel lbSetSelection;
         private Telerik.WinControls.UI.SplitPanel splitPanel5;
         private Telerik.WinControls.UI.RadListView lvSets;
         private Telerik.WinControls.UI.RadSplitContainer rscCharacteristics;
         private Telerik.WinControls.UI.SplitPanel splitPanel6;
-        private Telerik.WinControls.UI.RadLabel lb2;
+        private Telerik.WinControls.UI.RadLabel lbSetEditing;
         private Telerik.WinControls.UI.SplitPanel splitPanel7;
-        private Telerik.WinControls.UI.RadButton btDown_1;
-        private Telerik.WinControls.UI.RadButton btUp_1;
-        private Telerik.WinControls.UI.RadButton btDelete_1;
-        private Telerik.WinControls.UI.RadButton btAdd_1;
+        private Telerik.WinControls.UI.RadButton btSetDown;
+        private Telerik.WinControls.UI.RadButton btSetUp;
+        private Telerik.WinControls.UI.RadButton btDeleteSet;
+        private Telerik.WinControls.UI.RadButton btAddSet;
         private Telerik.WinControls.UI.RadListView lvCharacteristics;
-        private Telerik.WinControls.UI.RadButton btDelete_2;
-        private Telerik.WinControls.UI.RadButton btAdd_2;
-        private Telerik.WinControls.UI.RadLabel lb3;
-        private Telerik.WinControls.UI.RadLabel lb4;
-        private Telerik.WinControls.UI.RadButton btDown_3;
-        private Telerik.WinControls.UI.RadButton btUp_3;
-        private Telerik.WinControls.UI.RadButton btUnset;
-        private Telerik.WinControls.UI.RadButton btSet;
+        private Telerik.WinControls.UI.RadButton btDeleteCharacteristic;
+        private Telerik.WinControls.UI.RadButton btAddCharacteristic;
+        private Telerik.WinControls.UI.RadLabel lbAvailableCharacteristics;
+        private Telerik.WinControls.UI.RadLabel lbActiveCharacteristics;
+        private Telerik.WinControls.UI.RadButton btActiveCharacteristicDown;
+        private Telerik.WinControls.UI.RadButton btActiveCharacteristicUp;
+        private Telerik.WinControls.UI.RadButton btMakeAvailable;
+        private Telerik.WinControls.UI.RadButton btMakeActive;
         private Telerik.WinControls.UI.RadLabelElement lbSelectedSet;
         private Telerik.WinControls.UI.RadGridView dgvActiveCharacteristics;
         private Telerik.WinControls.UI.RadButton btEditMarks;
@@ -766,7 +766,7 @@ namespace ValmeNix.Views.ToolWindows
         private Telerik.WinControls.UI.RadMenuItem btImportAndReplace;
         private Telerik.WinControls.UI.RadMenuItem btImportAndUnion;
         private Telerik.WinControls.UI.RadMenu radMenu;
-        private Telerik.WinControls.UI.RadButton btCopy_1;
-        private Telerik.WinControls.UI.RadButton btCopy_2;
+        private Telerik.WinControls.UI.RadButton btCopySet;
+        private Telerik.WinControls.UI.RadButton btCopyCharacteristic;
     }
 }

@@ -100,9 +100,9 @@ namespace ValmeNix.Views.ToolWindows
         {
         }
 
-        private void btAdd_1_Click(object sender, EventArgs e)
+        private void btAddSet_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btAdd_1_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btAddSet_Click");
 
             int nextIndex = chManager.GetNextAvilableIndex();
             // The same number is used in the name and as the index, e.g. index 4 gives "Zestaw
@@ -112,9 +112,9 @@ namespace ValmeNix.Views.ToolWindows
             lvSets.Items.Add(cs);
         }
 
-        private void btDelete_1_Click(object sender, EventArgs e)
+        private void btDeleteSet_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btDelete_1_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btDeleteSet_Click");
 
             if (this.lvSets.SelectedItem == null)
                 return;
@@ -122,9 +122,9 @@ namespace ValmeNix.Views.ToolWindows
             this.lvSets.Items.Remove(this.lvSets.SelectedItem);
         }
 
-        private void btUp_1_Click(object sender, EventArgs e)
+        private void btSetUp_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btUp_1_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btSetUp_Click");
 
             // Nothing to move when nothing is selected or the first item is selected.
             if (this.lvSets.SelectedItem == null || this.lvSets.SelectedIndex < 1)
@@ -147,9 +147,9 @@ namespace ValmeNix.Views.ToolWindows
             lvSets.EndEdit();
         }
 
-        private void btDown_1_Click(object sender, EventArgs e)
+        private void btSetDown_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btDown_1_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btSetDown_Click");
 
             // Nothing to move when nothing is selected or the last item is selected.
             if (this.lvSets.SelectedItem == null || this.lvSets.SelectedIndex > lvSets.Items.Count - 2)
@@ -363,8 +363,8 @@ namespace ValmeNix.Views.ToolWindows
             {
                 selectedCharacteristicSet = null;
                 lbSelectedSet.Text = string.Empty;
-                lb3.Text = "Cechy dostępne";
-                lb4.Text = "Cechy aktywne";
+                lbAvailableCharacteristics.Text = "Cechy dostępne";
+                lbActiveCharacteristics.Text = "Cechy aktywne";
                 ReloadCharacteristic();
                 return;
             }
@@ -372,15 +372,15 @@ namespace ValmeNix.Views.ToolWindows
             selectedCharacteristicSet = (CharacteristicsSet)lvSets.SelectedItem.Value;
             string Name = selectedCharacteristicSet.Name;
 
-            lb3.Text = string.Format("Cechy dostępne w ramach:\r\n{0}", Name);
-            lb4.Text = string.Format("Cechy aktywne w ramach:\r\n{0}", Name);
+            lbAvailableCharacteristics.Text = string.Format("Cechy dostępne w ramach:\r\n{0}", Name);
+            lbActiveCharacteristics.Text = string.Format("Cechy aktywne w ramach:\r\n{0}", Name);
             lbSelectedSet.Text = string.Format("Wybrany zestaw cech:   {0}", Name);
             ReloadCharacteristic();
         }
 
-        private void btAdd_2_Click(object sender, EventArgs e)
+        private void btAddCharacteristic_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btAdd_2_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btAddCharacteristic_Click");
 
             if (selectedCharacteristicSet == null)
                 return;
@@ -390,9 +390,9 @@ namespace ValmeNix.Views.ToolWindows
             lvCharacteristics.Items.Add(ch);
         }
 
-        private void btDelete_2_Click(object sender, EventArgs e)
+        private void btDeleteCharacteristic_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btDelete_2_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btDeleteCharacteristic_Click");
 
             if (this.lvCharacteristics.SelectedItem == null || selectedCharacteristicSet == null)
                 return;
@@ -414,9 +414,9 @@ namespace ValmeNix.Views.ToolWindows
             ReloadCharacteristic();
         }
 
-        private void btSet_Click(object sender, EventArgs e)
+        private void btMakeActive_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btSet_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btMakeActive_Click");
 
             if (lvCharacteristics.Items.Count == 0 || lvCharacteristics.SelectedItem == null || selectedCharacteristicSet == null)
                 return;
@@ -439,9 +439,9 @@ namespace ValmeNix.Views.ToolWindows
                 lvCharacteristics.SelectedIndex = 0;
         }
 
-        private void btUnset_Click(object sender, EventArgs e)
+        private void btMakeAvailable_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btUnset_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btMakeAvailable_Click");
 
             if (dgvActiveCharacteristics.Rows.Count == 0 || dgvActiveCharacteristics.SelectedRows.Count == 0 || selectedCharacteristicSet == null)
                 return;
@@ -455,9 +455,9 @@ namespace ValmeNix.Views.ToolWindows
             ReloadCharacteristic();
         }
 
-        private void btUp_3_Click(object sender, EventArgs e)
+        private void btActiveCharacteristicUp_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btUp_3_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btActiveCharacteristicUp_Click");
 
             if (dgvActiveCharacteristics.SelectedRows.Count == 0 || dgvActiveCharacteristics.SelectedRows[0].Index == 0)
                 return;
@@ -476,9 +476,9 @@ namespace ValmeNix.Views.ToolWindows
             dgvActiveCharacteristics.Rows.Move(current.Index,up.Index);
         }
 
-        private void btDown_3_Click(object sender, EventArgs e)
+        private void btActiveCharacteristicDown_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btDown_3_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btActiveCharacteristicDown_Click");
 
             if (dgvActiveCharacteristics.SelectedRows.Count == 0 || dgvActiveCharacteristics.SelectedRows[0].Index == dgvActiveCharacteristics.Rows.Count - 1)
                 return;
@@ -698,9 +698,9 @@ namespace ValmeNix.Views.ToolWindows
             Export();
         }
 
-        private void btCopy_1_Click(object sender, EventArgs e)
+        private void btCopySet_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btCopy_1_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btCopySet_Click");
 
             if (this.lvSets.SelectedItem == null)
                 return;
@@ -715,9 +715,9 @@ namespace ValmeNix.Views.ToolWindows
             lvSets.Items.Add(cs2);
         }
 
-        private void btCopy_2_Click(object sender, EventArgs e)
+        private void btCopyCharacteristic_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormCharacteristicsManager - btCopy_2_Click");
+            Logger.GetLogger().Debug("FormCharacteristicsManager - btCopyCharacteristic_Click");
 
             if (this.lvCharacteristics.SelectedItem == null || selectedCharacteristicSet == null)
                 return;
