@@ -34,7 +34,7 @@ namespace ValmeNix
     /// </summary>
     public partial class FormMain : FormBase
     {
-        #region Trasaction data view 1 & Selected transactions view 2 methods
+        #region Transaction data view 1 & Selected transactions view 2 methods
 
         /// <summary>
         /// Calculate Min, Avg and Max values for cell in summary column (Price and CK column only)
@@ -381,7 +381,7 @@ namespace ValmeNix
 
         #endregion
 
-        #region Calculate methos & common methods
+        #region Calculate methods & common methods
 
         /// <summary>
         /// Selection method to KCS or PRC

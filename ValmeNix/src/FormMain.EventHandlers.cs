@@ -295,10 +295,6 @@ namespace ValmeNix
             }
         }
 
-        private void radButtonElement1_Click_1(object sender, EventArgs e)
-        {
-        }
-
         /// <summary>
         /// A project without a file path is saved through the parameterless Save, and the title is
         /// refreshed because the name may change. A project with a path is written in place and the

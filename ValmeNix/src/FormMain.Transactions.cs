@@ -639,14 +639,6 @@ namespace ValmeNix
             new FormCharacteristicsManager().ShowDialog();
         }
 
-        private void dockMenu_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void radButtonElement1_Click(object sender, EventArgs e)
-        {
-        }
-
         private void FormMain_Load(object sender, EventArgs e)
         {
            

@@ -33,7 +33,7 @@ namespace ValmeNix
                 RadMessageBox.Show(ex.Message
                     , "Błąd", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
-            Program.LunchForms("Wersja zarejestrowana");     
+            Program.LaunchForms("Wersja zarejestrowana");     
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace ValmeNix
         /// existing file whose extension is exactly ".torretor" is opened, and the comparison is
         /// case-sensitive. Any other argument ends the program without showing a window.
         /// </summary>
-        static void LunchForms(string VersionMessage)
+        static void LaunchForms(string VersionMessage)
         {
             string[] arguments = Environment.GetCommandLineArgs();
             if (arguments.Length > 1)

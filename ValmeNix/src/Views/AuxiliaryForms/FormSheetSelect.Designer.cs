@@ -125,7 +125,7 @@ namespace ValmeNix.Views.AuxiliaryForms
             0,
             0,
             0});
-            this.tbHeaderRowIndex.ValueChanged += new System.EventHandler(this.tbFirstRowNumber_ValueChanged);
+            this.tbHeaderRowIndex.ValueChanged += new System.EventHandler(this.tbHeaderRowIndex_ValueChanged);
             // 
             // gbHeaderRowIndex
             // 

@@ -79,9 +79,9 @@ namespace ValmeNix.Views.AuxiliaryForms
             return HeaderRowIndex;
         }
 
-        private void tbFirstRowNumber_ValueChanged(object sender, EventArgs e)
+        private void tbHeaderRowIndex_ValueChanged(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormSheetSelect - tbFirstRowNumber_ValueChanged");
+            Logger.GetLogger().Debug("FormSheetSelect - tbHeaderRowIndex_ValueChanged");
 
             // In Pricebook mode the header row stays at 1, whatever the spinner shows.
             if (!rbManual.IsChecked)

@@ -96,10 +96,6 @@ namespace ValmeNix.Views.ToolWindows
         CharacteristicsSet selectedCharacteristicSet = null;
         List<CharacteristicsSet> CharacteristicsSetCopy;
 
-        private void btChangeLocation_Click(object sender, EventArgs e)
-        {
-        }
-
         private void btAddSet_Click(object sender, EventArgs e)
         {
             Logger.GetLogger().Debug("FormCharacteristicsManager - btAddSet_Click");

@@ -34,7 +34,7 @@ namespace ValmeNix.Views.ToolWindows
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMarksEdit));
             this.dgvMarks = new Telerik.WinControls.UI.RadGridView();
             this.markBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.lb2 = new Telerik.WinControls.UI.RadLabel();
+            this.lbTitle = new Telerik.WinControls.UI.RadLabel();
             this.btSaveAndExit = new Telerik.WinControls.UI.RadMenuButtonItem();
             this.radMenu = new Telerik.WinControls.UI.RadMenu();
             this.btAutoGradationASC = new Telerik.WinControls.UI.RadButton();
@@ -43,7 +43,7 @@ namespace ValmeNix.Views.ToolWindows
             ((System.ComponentModel.ISupportInitialize)(this.dgvMarks)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvMarks.MasterTemplate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.markBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lb2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbTitle)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radMenu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btAutoGradationASC)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btAutoGradationDESC)).BeginInit();
@@ -89,16 +89,16 @@ namespace ValmeNix.Views.ToolWindows
             // 
             this.markBindingSource.DataSource = typeof(ValmeNix.Core.DataModel.Project.Mark);
             // 
-            // lb2
+            // lbTitle
             // 
-            this.lb2.AutoSize = false;
-            this.lb2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            this.lb2.Location = new System.Drawing.Point(3, 34);
-            this.lb2.Name = "lb2";
-            this.lb2.Size = new System.Drawing.Size(411, 43);
-            this.lb2.TabIndex = 5;
-            this.lb2.Text = "EDYCJA OCEN CECHY";
-            this.lb2.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbTitle.AutoSize = false;
+            this.lbTitle.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+            this.lbTitle.Location = new System.Drawing.Point(3, 34);
+            this.lbTitle.Name = "lbTitle";
+            this.lbTitle.Size = new System.Drawing.Size(411, 43);
+            this.lbTitle.TabIndex = 5;
+            this.lbTitle.Text = "EDYCJA OCEN CECHY";
+            this.lbTitle.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // btSaveAndExit
             // 
@@ -112,7 +112,7 @@ namespace ValmeNix.Views.ToolWindows
             this.btSaveAndExit.Text = "Zapisz i zakończ";
             this.btSaveAndExit.ToolTipText = "Kliknij aby zakończyć";
             this.btSaveAndExit.Visibility = Telerik.WinControls.ElementVisibility.Visible;
-            this.btSaveAndExit.Click += new System.EventHandler(this.btExit_Click);
+            this.btSaveAndExit.Click += new System.EventHandler(this.btSaveAndExit_Click);
             // 
             // radMenu
             // 
@@ -161,7 +161,7 @@ namespace ValmeNix.Views.ToolWindows
             this.Controls.Add(this.btAutoGradationDESC);
             this.Controls.Add(this.btAutoGradationASC);
             this.Controls.Add(this.radMenu);
-            this.Controls.Add(this.lb2);
+            this.Controls.Add(this.lbTitle);
             this.Controls.Add(this.dgvMarks);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -175,7 +175,7 @@ namespace ValmeNix.Views.ToolWindows
             ((System.ComponentModel.ISupportInitialize)(this.dgvMarks.MasterTemplate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvMarks)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.markBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lb2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbTitle)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radMenu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btAutoGradationASC)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btAutoGradationDESC)).EndInit();
@@ -189,7 +189,7 @@ namespace ValmeNix.Views.ToolWindows
         #endregion
 
         private Telerik.WinControls.UI.RadGridView dgvMarks;
-        private Telerik.WinControls.UI.RadLabel lb2;
+        private Telerik.WinControls.UI.RadLabel lbTitle;
         private Telerik.WinControls.UI.RadMenuButtonItem btSaveAndExit;
         private Telerik.WinControls.UI.RadMenu radMenu;
         private System.Windows.Forms.BindingSource markBindingSource;

@@ -17,7 +17,7 @@ namespace ValmeNix.Views.ToolWindows
         public FormMarksEdit(Characteristic arg)
         {
             InitializeComponent();
-            this.lb2.Text = string.Format("EDYCJA OCEN CECHY:\r\n{0}", arg.Name.ToUpper());
+            this.lbTitle.Text = string.Format("EDYCJA OCEN CECHY:\r\n{0}", arg.Name.ToUpper());
             CurrentCharacteristic = arg;
         }
         
@@ -40,9 +40,9 @@ namespace ValmeNix.Views.ToolWindows
             BindGrid();
         }
 
-        void btExit_Click(object sender, EventArgs e)
+        void btSaveAndExit_Click(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("FormMarksEdit - btExit_Click");
+            Logger.GetLogger().Debug("FormMarksEdit - btSaveAndExit_Click");
             // Edits are made directly on the characteristic's mark list, so closing with OK does
             // not copy anything; the changes are already applied.
             this.DialogResult = DialogResult.OK;
