@@ -1041,7 +1041,7 @@ namespace ValmeNix
                                                                                        0,
                                                                                        0,
                                                                                        0});
-                        this.tbKCS_KCoefficient.ValueChanged += new System.EventHandler (this.tbKCoefficient_KCS_ValueChanged);
+                        this.tbKCS_KCoefficient.ValueChanged += new System.EventHandler (this.tbKCS_KCoefficient_ValueChanged);
                         // 
                         // ribbonMenu
                         // 

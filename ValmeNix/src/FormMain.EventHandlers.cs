@@ -222,9 +222,9 @@ namespace ValmeNix
             catch { }
         }
 
-        private void tbKCoefficient_KCS_ValueChanged(object sender, EventArgs e)
+        private void tbKCS_KCoefficient_ValueChanged(object sender, EventArgs e)
         {
-            Logger.GetLogger().Debug("Form Main - tbKCoefficient_KCS_ValueChanged");
+            Logger.GetLogger().Debug("Form Main - tbKCS_KCoefficient_ValueChanged");
             this.activeProject.KCS.KCoefficient = (double)tbKCS_KCoefficient.Value;
             this.CalculateMethod();
         }
