@@ -100,7 +100,7 @@ namespace ValmeNix.Views.ToolWindows
         {
             Logger.GetLogger().Debug("FormCharacteristicsManager - btAddSet_Click");
 
-            int nextIndex = chManager.GetNextAvilableIndex();
+            int nextIndex = chManager.GetNextAvailableIndex();
             // The same number is used in the name and as the index, e.g. index 4 gives "Zestaw
             // cech 4".
             CharacteristicsSet cs = new CharacteristicsSet(string.Format(NewCharacteristicSetFormat, nextIndex), nextIndex);
@@ -421,7 +421,7 @@ namespace ValmeNix.Views.ToolWindows
             lvCharacteristics.Items.Remove(lvdi);
             // Becoming active takes the set's next free index, so the characteristic lands at the
             // bottom of the active grid.
-            ch.Index = selectedCharacteristicSet.GetNextAvilableIndex();
+            ch.Index = selectedCharacteristicSet.GetNextAvailableIndex();
 
             GridViewRowInfo rowInfo = dgvActiveCharacteristics.Rows.NewRow();
             rowInfo.Tag = ch;
@@ -701,7 +701,7 @@ namespace ValmeNix.Views.ToolWindows
             if (this.lvSets.SelectedItem == null)
                 return;
             CharacteristicsSet cs = (CharacteristicsSet)this.lvSets.SelectedItem.Value;
-            int nextIndex = chManager.GetNextAvilableIndex();
+            int nextIndex = chManager.GetNextAvailableIndex();
             // The clone gets its own name and the manager's next index, so it does not share a
             // position with the original.
             CharacteristicsSet cs2 = (CharacteristicsSet)cs.Clone();

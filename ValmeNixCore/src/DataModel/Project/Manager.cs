@@ -28,7 +28,7 @@ namespace ValmeNix.Core.DataModel.Project
         /// <summary>
         /// Descendujacy komparator zestawow cech
         /// </summary>
-        CharacteristicsSet_AscSorter DESC_Comparer;
+        CharacteristicsSet_DescSorter DESC_Comparer;
 
         private static volatile Manager instance;
         /// <summary>
@@ -41,7 +41,7 @@ namespace ValmeNix.Core.DataModel.Project
         {
             CharacteristicsSets = new List<CharacteristicsSet>();
             ASC_Comparer = new CharacteristicsSet_AscSorter();
-            DESC_Comparer = new CharacteristicsSet_AscSorter();
+            DESC_Comparer = new CharacteristicsSet_DescSorter();
         }
 
         /// <summary>
@@ -62,11 +62,11 @@ namespace ValmeNix.Core.DataModel.Project
         /// <summary>
         /// Metoda umozliwiajaca odswiezenie listy zestawow cech
         /// </summary>
-        /// <param name="arg"></param>
-        public void SetCharacteristicsSets(List<CharacteristicsSet> arg)
+        /// <param name="characteristicsSets"></param>
+        public void SetCharacteristicsSets(List<CharacteristicsSet> characteristicsSets)
         {
             Logger.GetLogger().Debug("SetCharacteristicsSets - ValmeNix.Core.DataModel.Project.Manager");
-            CharacteristicsSets = arg;
+            CharacteristicsSets = characteristicsSets;
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace ValmeNix.Core.DataModel.Project
         /// Metoda zwracajaca najwyzsza wartosc indeksow zestawow cech powiekszona o 1
         /// </summary>
         /// <returns></returns>
-        public int GetNextAvilableIndex()
+        public int GetNextAvailableIndex()
         {
             try
             {
@@ -120,13 +120,13 @@ namespace ValmeNix.Core.DataModel.Project
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error("ValmeNix.Core.DataModel.Project.Manager GetNextAvilableIndex method failed", ex);
+                Logger.GetLogger().Error("ValmeNix.Core.DataModel.Project.Manager GetNextAvailableIndex method failed", ex);
                 return -1;
             }
         }
 
         /// <summary>
-        /// Metoda zapisujaca menadz3er zestawow cech do pliku XML
+        /// Metoda zapisujaca menadzer zestawow cech do pliku XML
         /// </summary>
         public void Save()
         {
@@ -176,11 +176,11 @@ namespace ValmeNix.Core.DataModel.Project
         /// <summary>
         /// Metoda konwertujaca string na double
         /// </summary>
-        /// <param name="arg">wejsciowa wartosc string</param>
+        /// <param name="val">wejsciowa wartosc string</param>
         /// <returns>zwraca double z konwersja znaku dziesietnego</returns>
-        private double XmlStringToDouble(string arg)
+        private double XmlStringToDouble(string val)
         {
-            return double.Parse(arg.Replace(".", DoubleSeparator));
+            return double.Parse(val.Replace(".", DoubleSeparator));
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace ValmeNix.Core.DataModel.Project
                     CharacteristicsSet csSet = new CharacteristicsSet();
                     csSet.Name = cs.Attribute("Name").Value;
                     // Merged sets follow the existing ones, so their indices stay distinct and in list order.
-                    csSet.Index = GetNextAvilableIndex() + sets.Count;
+                    csSet.Index = GetNextAvailableIndex() + sets.Count;
                     foreach (var cTxt in cs.Element("Characteristics").Elements())
                     {
                         Characteristic c = new Characteristic();

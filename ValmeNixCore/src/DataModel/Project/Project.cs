@@ -323,7 +323,7 @@ namespace ValmeNix.Core.DataModel.Project
         /// Metoda znajdujaca najwieksza wartosc indeksu cechy ktora zostanie inkremetowana przy dodawaniu nowej cechy
         /// </summary>
         /// <returns></returns>
-        public int GetNextAvilableIndex()
+        public int GetNextAvailableIndex()
         {
             try
             {
@@ -337,7 +337,7 @@ namespace ValmeNix.Core.DataModel.Project
             }
             catch (Exception ex)
             {
-                Logging.Logger.GetLogger().Error("CharacteristicSet GetNextAvilableIndex Method failed",ex);
+                Logging.Logger.GetLogger().Error("CharacteristicSet GetNextAvailableIndex Method failed",ex);
                 return -1;
             }
         }

@@ -19,29 +19,29 @@ namespace ValmeNix.Core.Saving
         { }
 
         /// <summary>
-        /// Metoda konwertuj¹ca z typu double na string
+        /// Metoda konwertująca z typu double na string
         /// </summary>
-        /// <param name="arg">wejœciowa wartoœæ double</param>
-        /// <returns>zwraca stringa z konwersj¹ nowego znaku dziesiêtnego</returns>
+        /// <param name="val">wejściowa wartość double</param>
+        /// <returns>zwraca stringa z konwersją nowego znaku dziesiętnego</returns>
         internal string DoubleToXmlString(double val)
         {
             return val.ToString().Replace(NumberSeparator, ".");
         }
 
         /// <summary>
-        /// Metoda konwertuj¹ca string na double
+        /// Metoda konwertująca string na double
         /// </summary>
-        /// <param name="arg">wejœciowa wartoœæ string</param>
-        /// <returns>zwraca double z zkonwertowaniem oryginalnego znaku dziesiêtenego wyst¹pienia podanej wartoœci</returns>
+        /// <param name="val">wejściowa wartość string</param>
+        /// <returns>zwraca double z zkonwertowaniem oryginalnego znaku dziesiętenego wystąpienia podanej wartości</returns>
         internal double XmlStringToDouble(string val)
         {
             return double.Parse(val.Replace(".", NumberSeparator));
         }
 
         /// <summary>
-        /// Metoda konwertuj¹ca z typu string na enum KCS_CParamSource
+        /// Metoda konwertująca z typu string na enum KCS_CParamSource
         /// </summary>
-        /// <param name="val">wejœciowa string</param>
+        /// <param name="val">wejściowa string</param>
         /// <returns>zwraca enum KCS_CParamSource</returns>
         internal KCS_CParamSource StringToKCS_CParamSource(string val)
         {
@@ -53,9 +53,9 @@ namespace ValmeNix.Core.Saving
         }
 
         /// <summary>
-        /// Metoda konwertuj¹ca z typu string na enum PRC_CParamSource
+        /// Metoda konwertująca z typu string na enum PRC_CParamSource
         /// </summary>
-        /// <param name="val">wejœciowa string</param>
+        /// <param name="val">wejściowa string</param>
         /// <returns>zwraca enum PRC_CParamSource</returns>
         internal PRC_CParamSource StringToPRC_CParamSource(string val)
         {

@@ -159,9 +159,9 @@ namespace ValmeNix.Core.DataModel.CalcModel.PRC
             set { characteristic.Force = value; }
         }
 
-        public CharacteristicCalcPosition(Project.Characteristic arg1)
+        public CharacteristicCalcPosition(Project.Characteristic characteristic)
         {
-            characteristic = arg1;
+            this.characteristic = characteristic;
         }
     }
 

@@ -31,9 +31,9 @@ namespace ValmeNix.Core.DataModel.CalcModel.KCS
         }
         public double Coefficient               { get; set; }
 
-        public CharacteristicCalcPosition(Project.Characteristic arg1)
+        public CharacteristicCalcPosition(Project.Characteristic characteristic)
         {
-            characteristic = arg1;
+            this.characteristic = characteristic;
         }
     }
 }
