@@ -25,14 +25,14 @@ namespace WordExport
         /// <summary>
         /// displayAlerts is accepted but never applied to WordApp.
         /// </summary>
-        public Exporter(bool aplicationVisible, bool screenUpdating, bool displayAlerts)
+        public Exporter(bool applicationVisible, bool screenUpdating, bool displayAlerts)
         {
             Logger.GetLogger().Debug("Word Exporter WordApp initializing");
             WordApp = new wd.ApplicationClass();
             if (WordApp == null)
                 Logger.GetLogger().Error("WordApp object is null");
 
-            WordApp.Visible = aplicationVisible;
+            WordApp.Visible = applicationVisible;
             WordApp.ScreenUpdating = screenUpdating;
         }
         #endregion
@@ -57,12 +57,11 @@ namespace WordExport
             // Changes are not saved; the open file is only a temp copy.
             if (doc != null)
             {
-                doc.Close(false, m, m); doc = null;
+                doc.Close(false, m, m);
             }
             doc = null;
             if (WordApp != null)
             {
-                object m = Type.Missing;
                 // Closes every document in this Word instance before quitting, including documents
                 // from earlier exports that doc no longer refers to.
                 WordApp.Documents.Close(ref m, ref m, ref m);
@@ -165,12 +164,12 @@ namespace WordExport
         /// example, "chart.png" matches a link reading "chart". Replace takes out every occurrence
         /// of the extension text, not only the one at the end.
         /// </summary>
-        public bool COMP(string HyperLinkText, string arg2)
+        public bool IsLinkToFile(string hyperlinkText, string fileName)
         {
-            FileInfo FI = new FileInfo(arg2);
-            if (FI == null) return false;
-            string a1 = arg2.Replace(FI.Extension, "");
-            return HyperLinkText == a1;
+            FileInfo fileInfo = new FileInfo(fileName);
+            if (fileInfo == null) return false;
+            string nameWithoutExtension = fileName.Replace(fileInfo.Extension, "");
+            return hyperlinkText == nameWithoutExtension;
         }
         /// <summary>
         /// Moves the Word selection to a collapsed point at the end of the given range, or at the
@@ -217,7 +216,7 @@ namespace WordExport
 
                     Logger.GetLogger().Debug(string.Format("Word Exporter - Inserting {0}", hyperlink.Range));
 
-                    if (COMP(hyperlink.Range.Text, project.KCS_CHART_1_ID))
+                    if (IsLinkToFile(hyperlink.Range.Text, project.KCS_CHART_1_ID))
                     {
                         string imageFileName = Path.Combine(tempFolder, project.KCS_CHART_1_ID);
                         if (File.Exists(imageFileName))
@@ -228,7 +227,7 @@ namespace WordExport
                             hyperlink.Range.InlineShapes.AddPicture(imageFileName, ref link, ref saveWithDocument, ref range);
                         }
                     }
-                    else if (COMP(hyperlink.Range.Text, project.KCS_CORRECTION_COEFF_CALC_TABLE_ID))
+                    else if (IsLinkToFile(hyperlink.Range.Text, project.KCS_CORRECTION_COEFF_CALC_TABLE_ID))
                     {
                         string attachment = Path.Combine(tempFolder, project.KCS_CORRECTION_COEFF_CALC_TABLE_ID);
                         if (File.Exists(attachment))
@@ -240,7 +239,7 @@ namespace WordExport
                             hyperlink.Range.InsertFile(attachment, ref range, ref confirmConversion, ref link, ref attachAsIcon);
                         }
                     }
-                    else if (COMP(hyperlink.Range.Text, project.KCS_INPUT_TABLE_ID))
+                    else if (IsLinkToFile(hyperlink.Range.Text, project.KCS_INPUT_TABLE_ID))
                     {
                         string attachment = Path.Combine(tempFolder, project.KCS_INPUT_TABLE_ID);
                         if (File.Exists(attachment))
@@ -252,7 +251,7 @@ namespace WordExport
                             hyperlink.Range.InsertFile(attachment, ref range, ref confirmConversion, ref link, ref attachAsIcon);
                         }
                     }
-                    else if (COMP(hyperlink.Range.Text, project.KCS_RESULT_TABLE_ID))
+                    else if (IsLinkToFile(hyperlink.Range.Text, project.KCS_RESULT_TABLE_ID))
                     {
                         string attachment = Path.Combine(tempFolder, project.KCS_RESULT_TABLE_ID);
                         if (File.Exists(attachment))
@@ -264,7 +263,7 @@ namespace WordExport
                             hyperlink.Range.InsertFile(attachment, ref range, ref confirmConversion, ref link, ref attachAsIcon);
                         }
                     }
-                    else if (COMP(hyperlink.Range.Text, project.KCS_TRANSACTION_TABLE_ID))
+                    else if (IsLinkToFile(hyperlink.Range.Text, project.KCS_TRANSACTION_TABLE_ID))
                     {
                         string attachment = Path.Combine(tempFolder, project.KCS_TRANSACTION_TABLE_ID);
 
@@ -284,7 +283,7 @@ namespace WordExport
                 // table links are left to the content InsertFile put over them.
                 foreach (wd.Hyperlink hyperlink in doc.Hyperlinks.Cast<wd.Hyperlink>().ToList())
                 {
-                    if (COMP(hyperlink.Range.Text, project.KCS_CHART_1_ID))
+                    if (IsLinkToFile(hyperlink.Range.Text, project.KCS_CHART_1_ID))
                     {
                         object saveWithDocument = Missing.Value;
                         object range = Missing.Value;
@@ -321,7 +320,7 @@ namespace WordExport
 
                 Logger.GetLogger().Debug(string.Format("Word Exporter - Inserting {0}", hyperlink.Range));
 
-                if (COMP(hyperlink.Range.Text, project.PRC_CHART_1_ID))
+                if (IsLinkToFile(hyperlink.Range.Text, project.PRC_CHART_1_ID))
                 {
                     string imageFileName = Path.Combine(tempFolderPAR, project.PRC_CHART_1_ID);
                     if (File.Exists(imageFileName))
@@ -332,7 +331,7 @@ namespace WordExport
                         hyperlink.Range.InlineShapes.AddPicture(imageFileName, ref link, ref saveWithDocument, ref range);
                     }
                 }
-                else if (COMP(hyperlink.Range.Text, project.PRC_SELECTED_TRANSACTIONS_TABLE_ID))
+                else if (IsLinkToFile(hyperlink.Range.Text, project.PRC_SELECTED_TRANSACTIONS_TABLE_ID))
                 {
                     string attachment = Path.Combine(tempFolderPAR, project.PRC_SELECTED_TRANSACTIONS_TABLE_ID);
                     if (File.Exists(attachment))
@@ -344,7 +343,7 @@ namespace WordExport
                         hyperlink.Range.InsertFile(attachment, ref range, ref confirmConversion, ref link, ref attachAsIcon);
                     }
                 }
-                else if (COMP(hyperlink.Range.Text, project.PRC_COMP_PROP_TABLES_ID + project.PRC_COMP_PROP_TABLES_EXT))
+                else if (IsLinkToFile(hyperlink.Range.Text, project.PRC_COMP_PROP_TABLES_ID + project.PRC_COMP_PROP_TABLES_EXT))
                 {
                     // Picks up every temp file whose name starts with the ID, sorted by name, so
                     // the inserted tables follow file-name order.
@@ -371,7 +370,7 @@ namespace WordExport
                         ranges[i].InsertFile(files[i], ref range, ref confirmConversion, ref link, ref attachAsIcon);
                     }
                 }
-                else if (COMP(hyperlink.Range.Text, project.PRC_INPUT_TABLE_ID))
+                else if (IsLinkToFile(hyperlink.Range.Text, project.PRC_INPUT_TABLE_ID))
                 {
                     string attachment = Path.Combine(tempFolderPAR, project.PRC_INPUT_TABLE_ID);
                     if (File.Exists(attachment))
@@ -383,7 +382,7 @@ namespace WordExport
                         hyperlink.Range.InsertFile(attachment, ref range, ref confirmConversion, ref link, ref attachAsIcon);
                     }
                 }
-                else if (COMP(hyperlink.Range.Text, project.PRC_CORRECTIONS_TABLE_ID))
+                else if (IsLinkToFile(hyperlink.Range.Text, project.PRC_CORRECTIONS_TABLE_ID))
                 {
                     string attachment = Path.Combine(tempFolderPAR, project.PRC_CORRECTIONS_TABLE_ID);
                     if (File.Exists(attachment))
@@ -395,7 +394,7 @@ namespace WordExport
                         hyperlink.Range.InsertFile(attachment, ref range, ref confirmConversion, ref link, ref attachAsIcon);
                     }
                 }
-                else if (COMP(hyperlink.Range.Text, project.PRC_RESULT_TABLE_ID))
+                else if (IsLinkToFile(hyperlink.Range.Text, project.PRC_RESULT_TABLE_ID))
                 {
                     string attachment = Path.Combine(tempFolderPAR, project.PRC_RESULT_TABLE_ID);
                     if (File.Exists(attachment))
@@ -407,7 +406,7 @@ namespace WordExport
                         hyperlink.Range.InsertFile(attachment, ref range, ref confirmConversion, ref link, ref attachAsIcon);
                     }
                 }
-                else if (COMP(hyperlink.Range.Text, project.PRC_TRANSACTION_TABLE_ID))
+                else if (IsLinkToFile(hyperlink.Range.Text, project.PRC_TRANSACTION_TABLE_ID))
                 {
                     string attachment = Path.Combine(tempFolderPAR, project.PRC_TRANSACTION_TABLE_ID);
                     if (File.Exists(attachment))
@@ -424,7 +423,7 @@ namespace WordExport
             Logger.GetLogger().Debug("Word Exporter - deleting old hyperlinks");
             foreach (wd.Hyperlink hyperlink in doc.Hyperlinks.Cast<wd.Hyperlink>().ToList())
             {
-                if (COMP(hyperlink.Range.Text, project.PRC_CHART_1_ID))
+                if (IsLinkToFile(hyperlink.Range.Text, project.PRC_CHART_1_ID))
                 {
                     hyperlink.Range.Delete(ref m, ref m);
                 }
