@@ -96,7 +96,7 @@ namespace ValmeNix
             {
                 // A formatting failure is only logged; throwing from the paint handler would break
                 // grid rendering.
-                Logger.GetLogger().Error("Form Mail - dgvTransactions_ViewCellFormatting", ex);
+                Logger.GetLogger().Error("Form Main - dgvTransactions_ViewCellFormatting", ex);
             }
         }
 
@@ -152,13 +152,13 @@ namespace ValmeNix
             // Every exit path below must call ResumeCalculating.
             SuspendCalculating();
 
-            var frmCharactesisticSetSelect = new FormCharacteristicSetSelect(chManager.CharacteristicsSets);
+            var frmCharacteristicSetSelect = new FormCharacteristicSetSelect(chManager.CharacteristicsSets);
 
-            if (frmCharactesisticSetSelect.ShowDialog() == DialogResult.OK)
+            if (frmCharacteristicSetSelect.ShowDialog() == DialogResult.OK)
             {
                 // Only characteristics with Index > 0 are treated as in use; a set with none of
                 // them cannot produce a calculation.
-                if (frmCharactesisticSetSelect.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Count() == 0)
+                if (frmCharacteristicSetSelect.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Count() == 0)
                 {
                     RadMessageBox.Show(
                         "W wybranym zestawie cech nie zdefiniowano cech lub zdefiniowane cechy nie zostały przeniesione do cech używanych",
@@ -173,7 +173,7 @@ namespace ValmeNix
                 // Every used characteristic needs at least one mark; CalculateMethod also refuses
                 // positions whose characteristic has no marks, so such a set would never produce a
                 // result.
-                if (frmCharactesisticSetSelect.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Where(y => y.Marks.Marks.Count == 0).Count() != 0)
+                if (frmCharacteristicSetSelect.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Where(y => y.Marks.Marks.Count == 0).Count() != 0)
                 {
                     RadMessageBox.Show(
                         "W wybranym zestawie istnieją cechy bez ocen.\r\nNie można wczytać takiego zestawu.\r\nPopraw zestaw używając menadżera cech.",
@@ -194,11 +194,9 @@ namespace ValmeNix
 
                 dgvKCS.Rows.Clear();
 
-                dgvKCS.Rows.Clear();
-
                 // The selected set is cloned so later edits in the project do not change the set
                 // held by the characteristics manager.
-                activeProject.KCS.CharSet = (CharacteristicsSet)frmCharactesisticSetSelect.SelectedCharacteristicsSet.Clone();
+                activeProject.KCS.CharSet = (CharacteristicsSet)frmCharacteristicSetSelect.SelectedCharacteristicsSet.Clone();
 
                 activeProject.KCS.CalcPositions = new List<CharacteristicCalcPosition>();
 
@@ -255,8 +253,8 @@ namespace ValmeNix
 
 
                 var itemCollection = new List<ChartSeriesItem>();
-                ChartSeriesItem itemZeroD = null;
-                var zeroD = 0.0;
+                ChartSeriesItem largestItem = null;
+                var largestForce = 0.0;
 
                 foreach (var characteristic in activeProject.KCS.CharSet.Characteristics
                     .Where(x => x.Index > 0))
@@ -281,16 +279,16 @@ namespace ValmeNix
                     // Uses >=, so on equal weights the last of the tied characteristics is the one
                     // exploded. With all weights negative nothing is exploded, because the
                     // starting value is 0.
-                    if (characteristic.Force >= zeroD)
+                    if (characteristic.Force >= largestForce)
                     {
-                        zeroD = characteristic.Force;
-                        itemZeroD = item;
+                        largestForce = characteristic.Force;
+                        largestItem = item;
                     }
                 }
 
                 // Exploding is cosmetic, so a failure here is swallowed and the chart is still
                 // drawn.
-                try { if (itemZeroD != null) itemZeroD.Appearance.Exploded = true; }
+                try { if (largestItem != null) largestItem.Appearance.Exploded = true; }
                 catch { }
 
                 seriesKCS.Appearance.TextAppearance.TextProperties.Color = Color.Black;
@@ -331,8 +329,8 @@ namespace ValmeNix
                 seriesPRC.SetExplodes(new[] { true, true });
 
                 var itemCollection = new List<ChartSeriesItem>();
-                ChartSeriesItem itemZeroD = null;
-                var zeroD = 0.0;
+                ChartSeriesItem largestItem = null;
+                var largestForce = 0.0;
 
                 foreach (var characteristic in activeProject.PRC.CharSet.Characteristics
                     .Where(x => x.Index > 0))
@@ -353,14 +351,14 @@ namespace ValmeNix
 
                     itemCollection.Add(item);
 
-                    if (characteristic.Force >= zeroD)
+                    if (characteristic.Force >= largestForce)
                     {
-                        zeroD = characteristic.Force;
-                        itemZeroD = item;
+                        largestForce = characteristic.Force;
+                        largestItem = item;
                     }
                 }
 
-                try { if (itemZeroD != null) itemZeroD.Appearance.Exploded = true; }
+                try { if (largestItem != null) largestItem.Appearance.Exploded = true; }
                 catch { }
 
                 seriesPRC.Appearance.TextAppearance.TextProperties.Color = Color.Black;
@@ -474,7 +472,7 @@ namespace ValmeNix
                     dgvKCS_ExportGridTmp.Rows[5].Cells["C2"].Value = Math.Round(activeProject.KCS.CorrectionCoeffSUM, 4).ToString("N4");
                 }
 
-                Logger.GetLogger().Debug("Form Main - CalculateMethod - drawinf KCS chart");
+                Logger.GetLogger().Debug("Form Main - CalculateMethod - drawing KCS chart");
 
                 DrawKCSChart();
                 chartKCS.UpdateGraphics();

@@ -37,8 +37,8 @@ namespace ValmeNix
                 existingTransactionIDs = activeProject.PRC.SelectedTransactions.AsEnumerable().Select(x => x.Field<int>(activeProject.ID_COLUMN_NAME)).ToList();
             }
 
-            var f = new FormTransactionSelect(dgvTransactions, existingTransactionIDs, activeProject.CK_COLUMN_NAME, activeProject.ID_COLUMN_NAME);
-            if (f.ShowDialog() != DialogResult.OK)
+            var transactionSelectForm = new FormTransactionSelect(dgvTransactions, existingTransactionIDs, activeProject.CK_COLUMN_NAME, activeProject.ID_COLUMN_NAME);
+            if (transactionSelectForm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -51,7 +51,7 @@ namespace ValmeNix
             tlpEvaluationControlContainer.RowStyles.Clear();
 
             // Copy selected rows to SelectedTransaction
-            if (f.SelectedTransactionIDs.Count == 0)
+            if (transactionSelectForm.SelectedTransactionIDs.Count == 0)
             {
                 ResumeCalculating();
                 return;
@@ -62,7 +62,7 @@ namespace ValmeNix
             activeProject.PRC.SelectedTransactions = activeProject.InputData.Clone();
             foreach (DataRow r in activeProject.InputData.Rows)
             {
-                if (f.SelectedTransactionIDs.Contains(r.Field<int>(activeProject.ID_COLUMN_NAME)))
+                if (transactionSelectForm.SelectedTransactionIDs.Contains(r.Field<int>(activeProject.ID_COLUMN_NAME)))
                 {
                     // ItemArray copies the values, so later edits to InputData do not reach the
                     // selected transactions.
@@ -81,19 +81,19 @@ namespace ValmeNix
                 activeProject.PRC.Transactions = new List<TransactionElement>();
                 foreach (DataRow dr in activeProject.PRC.SelectedTransactions.Rows)
                 {
-                    var e1 = new TransactionElement(dr.Field<int>(activeProject.ID_COLUMN_NAME), dr.Field<double>(activeProject.PriceColumnName));
-                    activeProject.PRC.Transactions.Add(e1);
+                    var transaction = new TransactionElement(dr.Field<int>(activeProject.ID_COLUMN_NAME), dr.Field<double>(activeProject.PriceColumnName));
+                    activeProject.PRC.Transactions.Add(transaction);
 
                     // Dla każdego wiersza utwórz listę CharacteristicCalcPosition
-                    foreach (Characteristic mc in activeProject.PRC.CharSet.Characteristics.Where(x => x.Index > 0))
+                    foreach (Characteristic characteristic in activeProject.PRC.CharSet.Characteristics.Where(x => x.Index > 0))
                     {
-                        var n = new CharacteristicCalcPosition(mc);
+                        var calcPosition = new CharacteristicCalcPosition(characteristic);
                         // Both the base mark and the entered mark start at the first mark of the
                         // characteristic. This relies on every used characteristic having at least
                         // one mark, which the set-selection handler checks before loading.
-                        n.A_mark = n.characteristic.Marks.Marks.First(); // base mark
-                        n.X_mark = n.characteristic.Marks.Marks.First(); // entered/estimated mark
-                        e1.CalcPositions.Add(n);
+                        calcPosition.A_mark = calcPosition.characteristic.Marks.Marks.First(); // base mark
+                        calcPosition.X_mark = calcPosition.characteristic.Marks.Marks.First(); // entered/estimated mark
+                        transaction.CalcPositions.Add(calcPosition);
                     }
                 }
             }
@@ -149,9 +149,9 @@ namespace ValmeNix
                 var grid = new PRCEvaluationGrid();
                 PRCGrids.Add(grid);
 
-                foreach (CharacteristicCalcPosition ccd in activeProject.PRC.Transactions[i].CalcPositions)
+                foreach (CharacteristicCalcPosition calcPosition in activeProject.PRC.Transactions[i].CalcPositions)
                 {
-                    grid.LoadCalcPosition(ccd);
+                    grid.LoadCalcPosition(calcPosition);
                 }
 
                 grid.RecalculateRequired += PRCTransactionGrid_RecalculateRequired;
@@ -169,16 +169,16 @@ namespace ValmeNix
                 grid.AutoHeight();
 
                 // create label
-                var l = new RadLabel()
+                var propertyLabel = new RadLabel()
                 {
                     AutoSize = false,
                     Dock = DockStyle.Fill,
                     TextWrap = true,
                     Text = string.Format("<html><p><strong>Nieruchomość</strong> </p><p><span><strong>{0}</strong></span></p></html>", Alphabetizer.GetLetter(i))
                 };
-                l.Font = new Font(l.Font.FontFamily, 10f);
-                tlpEvaluationControlContainer.Controls.Add(l, 0, i);
-                l.TextAlignment = ContentAlignment.MiddleCenter;
+                propertyLabel.Font = new Font(propertyLabel.Font.FontFamily, 10f);
+                tlpEvaluationControlContainer.Controls.Add(propertyLabel, 0, i);
+                propertyLabel.TextAlignment = ContentAlignment.MiddleCenter;
             }
 
             // utwórz dgv korekcji kwotowych
@@ -238,17 +238,17 @@ namespace ValmeNix
             LoadPriceCorrections();
 
             // dodaj kontrolke z etykietą
-            var l2 = new RadLabel()
+            var correctionsLabel = new RadLabel()
             {
                 AutoSize = false,
                 Dock = DockStyle.Fill,
                 TextWrap = true,
                 Text = "<html><p><strong>Poprawki kwotowe</strong></p></html>"
             };
-            l2.Font = new Font(l2.Font.FontFamily, 10f);
+            correctionsLabel.Font = new Font(correctionsLabel.Font.FontFamily, 10f);
             // RowCount - 1 is the row just added above, so the label and the grid share one row.
-            tlpEvaluationControlContainer.Controls.Add(l2, 0, tlpEvaluationControlContainer.RowCount - 1);
-            l2.TextAlignment = ContentAlignment.MiddleCenter;
+            tlpEvaluationControlContainer.Controls.Add(correctionsLabel, 0, tlpEvaluationControlContainer.RowCount - 1);
+            correctionsLabel.TextAlignment = ContentAlignment.MiddleCenter;
 
             tlpEvaluationControlContainer.Controls.Add(dgvPRCCorrections, 1, tlpEvaluationControlContainer.RowCount - 1);
 
@@ -309,16 +309,16 @@ namespace ValmeNix
             row.Cells["C2"].Value = activeProject.PRC.ResultLiteraly;
 
             // dodaj kontrolke z etykietą
-            var l3 = new RadLabel()
+            var resultLabel = new RadLabel()
             {
                 AutoSize = false,
                 Dock = DockStyle.Fill,
                 TextWrap = true,
                 Text = "<html><p><strong>Wynik</strong></p></html>"
             };
-            l3.Font = new Font(l3.Font.FontFamily, 10f);
-            tlpEvaluationControlContainer.Controls.Add(l3, 0, tlpEvaluationControlContainer.RowCount - 1);
-            l3.TextAlignment = ContentAlignment.MiddleCenter;
+            resultLabel.Font = new Font(resultLabel.Font.FontFamily, 10f);
+            tlpEvaluationControlContainer.Controls.Add(resultLabel, 0, tlpEvaluationControlContainer.RowCount - 1);
+            resultLabel.TextAlignment = ContentAlignment.MiddleCenter;
 
             tlpEvaluationControlContainer.Controls.Add(dgvPRCResults, 1, tlpEvaluationControlContainer.RowCount - 1);
 
@@ -486,15 +486,15 @@ namespace ValmeNix
             SuspendCalculating();
 
             // Get selected CharS
-            var ff = new FormCharacteristicSetSelect(chManager.CharacteristicsSets);
-            if (ff.ShowDialog() != DialogResult.OK)
+            var frmCharacteristicSetSelect = new FormCharacteristicSetSelect(chManager.CharacteristicsSets);
+            if (frmCharacteristicSetSelect.ShowDialog() != DialogResult.OK)
             {
                 ResumeCalculating();
                 return;
             }
             // A set is refused if none of its characteristics has Index above 0, since no
             // positions could be built from it.
-            if (ff.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Count() == 0)
+            if (frmCharacteristicSetSelect.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Count() == 0)
             {
                 RadMessageBox.Show(
                     "W wybranym zestawie cech nie zdefiniowano cech lub zdefiniowane cechy nie zostały przeniesione do cech używanych",
@@ -506,7 +506,7 @@ namespace ValmeNix
             }
             // A set is refused if any used characteristic has no marks, because building positions
             // calls First() on the marks and would throw.
-            if (ff.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Where(y => y.Marks.Marks.Count == 0).Count() != 0)
+            if (frmCharacteristicSetSelect.SelectedCharacteristicsSet.Characteristics.Where(x => x.Index > 0).Where(y => y.Marks.Marks.Count == 0).Count() != 0)
             {
                 RadMessageBox.Show(
                     "W wybranym zestawie istnieją cechy bez ocen.\r\nNie można wczytać takiego zestawu.\r\nPopraw zestaw używając menadżera cech.",
@@ -518,7 +518,7 @@ namespace ValmeNix
             }
 
             // Clone selected list to PR_Calc_CharacteristicsList
-            activeProject.PRC.CharSet = (CharacteristicsSet)ff.SelectedCharacteristicsSet.Clone();
+            activeProject.PRC.CharSet = (CharacteristicsSet)frmCharacteristicSetSelect.SelectedCharacteristicsSet.Clone();
 
             // Try to load rows from SelectedTransaction
             if (activeProject.PRC.SelectedTransactions != null && activeProject.PRC.SelectedTransactions.Rows.Count > 0)
@@ -526,16 +526,16 @@ namespace ValmeNix
                 activeProject.PRC.Transactions = new List<TransactionElement>();
                 foreach (DataRow dr in activeProject.PRC.SelectedTransactions.Rows)
                 {
-                    var e1 = new TransactionElement(dr.Field<int>(activeProject.ID_COLUMN_NAME), dr.Field<double>(activeProject.PriceColumnName));
-                    activeProject.PRC.Transactions.Add(e1);
+                    var transaction = new TransactionElement(dr.Field<int>(activeProject.ID_COLUMN_NAME), dr.Field<double>(activeProject.PriceColumnName));
+                    activeProject.PRC.Transactions.Add(transaction);
 
                     // Dla każdego wiersza utwórz listę CharacteristicCalcPosition
-                    foreach (Characteristic mc in activeProject.PRC.CharSet.Characteristics.Where(x => x.Index > 0))
+                    foreach (Characteristic characteristic in activeProject.PRC.CharSet.Characteristics.Where(x => x.Index > 0))
                     {
-                        var n = new CharacteristicCalcPosition(mc);
-                        n.A_mark = n.characteristic.Marks.Marks.First(); // base mark
-                        n.X_mark = n.characteristic.Marks.Marks.First(); // entered/estimated mark
-                        e1.CalcPositions.Add(n);
+                        var calcPosition = new CharacteristicCalcPosition(characteristic);
+                        calcPosition.A_mark = calcPosition.characteristic.Marks.Marks.First(); // base mark
+                        calcPosition.X_mark = calcPosition.characteristic.Marks.Marks.First(); // entered/estimated mark
+                        transaction.CalcPositions.Add(calcPosition);
                     }
                 }
 

@@ -95,7 +95,7 @@ namespace ValmeNix
         }
         #endregion
         #region Setup
-        public Installer() // Innstallation
+        public Installer() // Installation
             : base()
         {
             InitializeComponent();

@@ -6,7 +6,7 @@ namespace ValmeNix.Views.AuxiliaryForms
         /// Wymagana zmienna projektanta.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private Telerik.WinControls.UI.RadLabel lbLabelUper;
+        private Telerik.WinControls.UI.RadLabel lbLabelUpper;
         private Telerik.WinControls.UI.RadButton btClose;
         private Telerik.WinControls.UI.RadLabel lbLink;
         private System.Windows.Forms.PictureBox pictureBox;
@@ -30,26 +30,26 @@ namespace ValmeNix.Views.AuxiliaryForms
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormSecurityNotification));
-            this.lbLabelUper = new Telerik.WinControls.UI.RadLabel();
+            this.lbLabelUpper = new Telerik.WinControls.UI.RadLabel();
             this.btClose = new Telerik.WinControls.UI.RadButton();
             this.lbLink = new Telerik.WinControls.UI.RadLabel();
             this.pictureBox = new System.Windows.Forms.PictureBox();
             this.roundRectShape1 = new Telerik.WinControls.RoundRectShape(this.components);
-            ((System.ComponentModel.ISupportInitialize)(this.lbLabelUper)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbLabelUpper)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btClose)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lbLink)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.SuspendLayout();
             // 
-            // lbLabelUper
+            // lbLabelUpper
             // 
-            this.lbLabelUper.AutoSize = false;
-            this.lbLabelUper.Font = new System.Drawing.Font("Segoe UI", 10F);
-            this.lbLabelUper.Location = new System.Drawing.Point(13, 13);
-            this.lbLabelUper.Name = "lbLabelUper";
-            this.lbLabelUper.Size = new System.Drawing.Size(354, 148);
-            this.lbLabelUper.TabIndex = 0;
-            this.lbLabelUper.Text = "Zabezpieczenia";
+            this.lbLabelUpper.AutoSize = false;
+            this.lbLabelUpper.Font = new System.Drawing.Font("Segoe UI", 10F);
+            this.lbLabelUpper.Location = new System.Drawing.Point(13, 13);
+            this.lbLabelUpper.Name = "lbLabelUpper";
+            this.lbLabelUpper.Size = new System.Drawing.Size(354, 148);
+            this.lbLabelUpper.TabIndex = 0;
+            this.lbLabelUpper.Text = "Zabezpieczenia";
             // 
             // btClose
             // 
@@ -89,14 +89,14 @@ namespace ValmeNix.Views.AuxiliaryForms
             this.Controls.Add(this.pictureBox);
             this.Controls.Add(this.lbLink);
             this.Controls.Add(this.btClose);
-            this.Controls.Add(this.lbLabelUper);
+            this.Controls.Add(this.lbLabelUpper);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FormSecurityNotification";
             this.Shape = this.roundRectShape1;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SecurityNotificationForm";
             this.TopMost = true;
-            ((System.ComponentModel.ISupportInitialize)(this.lbLabelUper)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbLabelUpper)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btClose)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lbLink)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();

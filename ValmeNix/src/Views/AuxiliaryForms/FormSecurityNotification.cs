@@ -12,7 +12,7 @@ namespace ValmeNix.Views.AuxiliaryForms
         {
             InitializeComponent();
             // Replaces the designer's placeholder text.
-            lbLabelUper.Text = UpperMessage;
+            lbLabelUpper.Text = UpperMessage;
         }
 
         private void btClose_Click(object sender, EventArgs e)
