@@ -288,10 +288,10 @@ namespace ValmeNix.Core.Saving
 
             // 6. Deserialize input data to DataTable
             Logger.GetLogger().Debug("Project unziper input data parsing");
-            String intputDataFile = Path.Combine(targetPath, "InputData");
-            if (File.Exists(intputDataFile))
+            String inputDataFile = Path.Combine(targetPath, "InputData");
+            if (File.Exists(inputDataFile))
             {
-                using (FileStream stream = new FileStream(intputDataFile, FileMode.Open, FileAccess.Read))
+                using (FileStream stream = new FileStream(inputDataFile, FileMode.Open, FileAccess.Read))
                 {
                     project.InputData = (DataTable)formatter.Deserialize(stream);
                 }
@@ -396,10 +396,10 @@ namespace ValmeNix.Core.Saving
 
             // 6. Deserialize input data to DataTable
             Logger.GetLogger().Debug("Project unziper input data parsing");
-            String intputDataFile = Path.Combine(targetPath, "InputData");
-            if (File.Exists(intputDataFile))
+            String inputDataFile = Path.Combine(targetPath, "InputData");
+            if (File.Exists(inputDataFile))
             {
-                using (FileStream stream = new FileStream(intputDataFile, FileMode.Open, FileAccess.Read))
+                using (FileStream stream = new FileStream(inputDataFile, FileMode.Open, FileAccess.Read))
                 {
                     project.InputData = (DataTable)formatter.Deserialize(stream);
                 }

@@ -80,9 +80,9 @@ namespace ValmeNix.Core.DataModel.Project
     [Serializable]
     public class GridFilterDescriptor
     {
-        public GridFilterDescriptor(string expresion, bool isFilterEditor, Telerik.WinControls.Data.FilterOperator op, string propertyName, object value)
+        public GridFilterDescriptor(string expression, bool isFilterEditor, Telerik.WinControls.Data.FilterOperator op, string propertyName, object value)
         {
-            Expresion = expresion;
+            Expresion = expression;
             IsFilterEditor = isFilterEditor;
             Operator = op.ToString();
             PropertyName = propertyName;
