@@ -29,7 +29,7 @@ namespace ValmeNix.Core.DataModel.Project
             else if (marksCount == 1) { Marks[0].Gradation = 0; return; }
 
             // For 4 marks the step is 0.3333, giving 0, 0.3333, 0.6667 and 1.
-            double countGradationParts = Math.Round(1.0 / Convert.ToDouble(marksCount - 1), 4);
+            double countGradationParts = Math.Round(1.0 / (marksCount - 1), 4);
             double countGradationSum = 0;
             for (int i = 0; i < marksCount; i++)
             {
@@ -64,7 +64,7 @@ namespace ValmeNix.Core.DataModel.Project
             if (marksCount == 0) { return; }
             else if (marksCount == 1) { Marks[0].Gradation = 1; return; }
 
-            double countGradationParts = Math.Round(1.0 / Convert.ToDouble(marksCount - 1), 4);
+            double countGradationParts = Math.Round(1.0 / (marksCount - 1), 4);
             double countGradationSum = 1;
             for (int i = 0; i < marksCount; i++)
             {

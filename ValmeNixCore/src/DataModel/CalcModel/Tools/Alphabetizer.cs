@@ -10,7 +10,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.Tools
     public static class Alphabetizer
     {
         #region FIELDS
-        private static char[] az = Enumerable.Range('A', 26).Select(i => (char)i).ToArray();
+        private static char[] letters = Enumerable.Range('A', 26).Select(i => (char)i).ToArray();
         #endregion
 
         #region METHODS
@@ -19,7 +19,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.Tools
             try
             {
                 // An index outside 0-25 throws, which is logged, and null is returned.
-                return az[index].ToString();
+                return letters[index].ToString();
             }
             catch (Exception ex)
             {

@@ -4,7 +4,7 @@ namespace ValmeNix.Core.DataModel.CalcModel.Tools
 {
     public interface IPLSpelling
     {
-        String SpellDouble(double liczba);
+        String SpellDouble(double number);
         Int32 DecimalPlaces { get; set; }
     }
 }

@@ -49,50 +49,50 @@ namespace ValmeNix.Core.DataModel.CalcModel.Tools
         /// 12-14, take the few form; all others take the many form. For example, 22 gives "tysiące"
         /// and 12 gives "tysięcy".
         /// </summary>
-        private string Inflection(List<string> odmiany, long i)
+        private string Inflection(List<string> forms, long count)
         {
-            string str = odmiany[2];
+            string str = forms[2];
             
-            if (i == 1)
-                str = odmiany[0];
+            if (count == 1)
+                str = forms[0];
 
-            long j = i % 10;
-            long k = i % 100;
+            long lastDigit = count % 10;
+            long lastTwoDigits = count % 100;
 
-            if (j > 1 && j < 5)
-                if (k <= 10 || k >= 20)
-                    str = odmiany[1];
+            if (lastDigit > 1 && lastDigit < 5)
+                if (lastTwoDigits <= 10 || lastTwoDigits >= 20)
+                    str = forms[1];
             return str;
         }
 
         /// <summary>
         /// Expects 0-999.
         /// </summary>
-        private string SpellNumber3c(long i)
+        private string SpellNumber3c(long number)
         {
             string str = "";
 
-            if (i == 0)
+            if (number == 0)
                 return Words3c[0][0];
 
-            int j = (int)i % 10;
-            int k = (int)((i % 100 - j) / 10);
-            // For 347, j=7, k=4 and l=3, giving "trzysta czterdzieści siedem".
-            int l = (int)(i - k * 10 - j) / 100;
+            int ones = (int)number % 10;
+            int tens = (int)((number % 100 - ones) / 10);
+            // For 347, ones=7, tens=4 and hundreds=3, giving "trzysta czterdzieści siedem".
+            int hundreds = (int)(number - tens * 10 - ones) / 100;
 
-            if (l > 0)
-                str += Words3c[3][l - 1] + " ";
-            if (k > 0)
+            if (hundreds > 0)
+                str += Words3c[3][hundreds - 1] + " ";
+            if (tens > 0)
             {
                 // Numbers 10-19 are single words taken from row 1, so the ones digit is skipped
                 // below.
-                if (k == 1)
-                    str += Words3c[1][j] + " ";
+                if (tens == 1)
+                    str += Words3c[1][ones] + " ";
                 else
-                    str += Words3c[2][k - 1] + " ";
+                    str += Words3c[2][tens - 1] + " ";
             }
-            if (j > 0 && k != 1)
-                str += Words3c[0][j] + " ";
+            if (ones > 0 && tens != 1)
+                str += Words3c[0][ones] + " ";
             return str.TrimEnd();
         }
 
@@ -109,46 +109,46 @@ namespace ValmeNix.Core.DataModel.CalcModel.Tools
 
         protected string SpellNumber(long number)
         {
-            string c1 = number < 0 ? "minus " : "";
+            string sign = number < 0 ? "minus " : "";
             long n = Math.Abs(number);
 
             if (n == 0)
                 return Words3c[0][0];
 
             string result = "";
-            int k = 0;
+            int groupIndex = 0;
             while (n > 0)
             {
-                long tmp = n % 1000;
+                long group = n % 1000;
 
-                if (k == 0 && tmp != 0)
-                    result = SpellNumber3c(tmp);
-                else if (tmp != 0)
+                if (groupIndex == 0 && group != 0)
+                    result = SpellNumber3c(group);
+                else if (group != 0)
                 {
                     // A lone 1 in a thousands group gives just "tysiąc" or "milion", without
                     // "jeden".
-                    if (tmp == 1)
-                        result = Inflection(BigNumbers[k - 1], tmp) + " " + result;
+                    if (group == 1)
+                        result = Inflection(BigNumbers[groupIndex - 1], group) + " " + result;
                     else
-                        result = SpellNumber3c(tmp) + " " + Inflection(BigNumbers[k - 1], tmp) + " " + result;
+                        result = SpellNumber3c(group) + " " + Inflection(BigNumbers[groupIndex - 1], group) + " " + result;
                 }
                     
                 n /= 1000;
-                k++;
+                groupIndex++;
             }
-            return c1 + result.TrimEnd();
+            return sign + result.TrimEnd();
         }
 
         /// <summary>
         /// The integer part is rounded rather than floored: 2.7 with DecimalPlaces 0 gives "trzy",
         /// while with 2 places 2.75 gives "dwa i siedemdziesiąt pięć setnych".
         /// </summary>
-        public string SpellDouble(double liczba)
+        public string SpellDouble(double number)
         {
-            string str = SpellNumber((long)Math.Round(liczba, DecimalPlaces));
+            string str = SpellNumber((long)Math.Round(number, DecimalPlaces));
 
-            liczba = Math.Round(liczba, DecimalPlaces);
-            double frac = Math.Round(Math.Abs(liczba - Math.Truncate(liczba)), DecimalPlaces);
+            number = Math.Round(number, DecimalPlaces);
+            double frac = Math.Round(Math.Abs(number - Math.Truncate(number)), DecimalPlaces);
             if (frac > 0 && DecimalPlaces > 0)
             {
                 double value = Math.Round(frac * Math.Pow(10, DecimalPlaces));
