@@ -473,7 +473,7 @@ namespace ValmeNix
                 dgvSelectedTransactions.DataSource = project.PRC.SelectedTransactions;
                 this.InitSelectedTransactionGridSummaryRow();
                 dgvSelectedTransactions.BestFitColumns();
-                (dgvSelectedTransactions.Columns[activeProject.CK_COLUMN_NAME] as GridViewDataColumn).IsVisible = false;
+                dgvSelectedTransactions.Columns[activeProject.CK_COLUMN_NAME].IsVisible = false;
             }
             dgvSelectedTransactions.ResumeLayout();
 

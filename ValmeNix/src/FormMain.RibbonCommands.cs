@@ -75,7 +75,7 @@ namespace ValmeNix
                 {
                     string propName = Alphabetizer.GetLetter(i);
 
-                    GridHTMLExported = new ExportToHTML(this.PRCGrids[i] as RadGridView);
+                    GridHTMLExported = new ExportToHTML(this.PRCGrids[i]);
                     GridHTMLExported.ExportVisualSettings = true;
                     GridHTMLExported.AutoSizeColumns = true;
                     GridHTMLExported.SummariesExportOption = Telerik.WinControls.UI.Export.SummariesOption.ExportAll;

@@ -256,8 +256,8 @@ namespace ValmeNix
             // duplicate summary rows.
             dgvTransactions.SummaryRowsTop.Clear();
             // Tworzymy elementy
-            var summaryRowItemMinDate = new GridViewSummaryRowItem();
-            var summaryRowItemMaxDate = new GridViewSummaryRowItem();
+            var summaryRowItemMin = new GridViewSummaryRowItem();
+            var summaryRowItemMax = new GridViewSummaryRowItem();
             var summaryRowItemAverage = new GridViewSummaryRowItem();
 
             // Wycinamy z tablicy wszystkie kolumny z datami oraz liczbami
@@ -267,13 +267,13 @@ namespace ValmeNix
                     // columns. Columns of any other type get no summary items at all.
                     if (col.DataType == typeof (DateTime))
                     {
-                        summaryRowItemMinDate.Add(new GridViewSummaryItem
+                        summaryRowItemMin.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Min,
                             FormatString = "Min = {0:d}"
                         });
-                        summaryRowItemMaxDate.Add(new GridViewSummaryItem
+                        summaryRowItemMax.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Max,
@@ -282,13 +282,13 @@ namespace ValmeNix
                     }
                     else if (col.DataType == typeof (double))
                     {
-                        summaryRowItemMinDate.Add(new GridViewSummaryItem
+                        summaryRowItemMin.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Min,
                             FormatString = "Min = {0:n2}"
                         });
-                        summaryRowItemMaxDate.Add(new GridViewSummaryItem
+                        summaryRowItemMax.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Max,
@@ -305,8 +305,8 @@ namespace ValmeNix
 
             Logger.GetLogger().Debug("FormMain - InitTransactionGridSummaryRow - adding summaries");
             // Dodajemy podsumowania do tablicy składowej (top)
-            dgvTransactions.SummaryRowsTop.Add(summaryRowItemMinDate);
-            dgvTransactions.SummaryRowsTop.Add(summaryRowItemMaxDate);
+            dgvTransactions.SummaryRowsTop.Add(summaryRowItemMin);
+            dgvTransactions.SummaryRowsTop.Add(summaryRowItemMax);
             dgvTransactions.SummaryRowsTop.Add(summaryRowItemAverage);
         }
 
@@ -321,8 +321,8 @@ namespace ValmeNix
             // method clears only its own collection.
             dgvSelectedTransactions.SummaryRowsBottom.Clear();
             // Tworzymy elementy
-            var summaryRowItemMinDate = new GridViewSummaryRowItem();
-            var summaryRowItemMaxDate = new GridViewSummaryRowItem();
+            var summaryRowItemMin = new GridViewSummaryRowItem();
+            var summaryRowItemMax = new GridViewSummaryRowItem();
             var summaryRowItemAverage = new GridViewSummaryRowItem();
 
             // Wycinamy z tablicy wszystkie kolumny z datami oraz liczbami
@@ -330,13 +330,13 @@ namespace ValmeNix
                 {
                     if (col.DataType == typeof (DateTime))
                     {
-                        summaryRowItemMinDate.Add(new GridViewSummaryItem
+                        summaryRowItemMin.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Min,
                             FormatString = "Min = {0:d}"
                         });
-                        summaryRowItemMaxDate.Add(new GridViewSummaryItem
+                        summaryRowItemMax.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Max,
@@ -345,13 +345,13 @@ namespace ValmeNix
                     }
                     else if (col.DataType == typeof (double))
                     {
-                        summaryRowItemMinDate.Add(new GridViewSummaryItem
+                        summaryRowItemMin.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Min,
                             FormatString = "Min = {0:n2}"
                         });
-                        summaryRowItemMaxDate.Add(new GridViewSummaryItem
+                        summaryRowItemMax.Add(new GridViewSummaryItem
                         {
                             Name = col.Name,
                             Aggregate = GridAggregateFunction.Max,
@@ -368,8 +368,8 @@ namespace ValmeNix
 
 
             // Dodajemy podsumowania do tablicy składowej (bottom)
-            dgvSelectedTransactions.SummaryRowsBottom.Add(summaryRowItemMinDate);
-            dgvSelectedTransactions.SummaryRowsBottom.Add(summaryRowItemMaxDate);
+            dgvSelectedTransactions.SummaryRowsBottom.Add(summaryRowItemMin);
+            dgvSelectedTransactions.SummaryRowsBottom.Add(summaryRowItemMax);
             dgvSelectedTransactions.SummaryRowsBottom.Add(summaryRowItemAverage);
         }
 
@@ -567,9 +567,9 @@ namespace ValmeNix
         /// <summary>
         ///     Obsługa zdarzenia czytania wiersza
         /// </summary>
-        /// <param name="arg1"></param>
-        /// <param name="arg2"></param>
-        private void ExcelImp_RowRead(int arg1, int arg2)
+        /// <param name="rowsRead"></param>
+        /// <param name="rowsTotal"></param>
+        private void ExcelImp_RowRead(int rowsRead, int rowsTotal)
         {
             // RowRead is raised on the import thread, so the progress form is updated through
             // Invoke. Rows read before the form is visible, or after it has closed, are skipped
@@ -581,7 +581,7 @@ namespace ValmeNix
             ProgressForm.Invoke(new Action(() =>
             {
                 ProgressForm.ProgressMode = Mode.LoadingData;
-                ProgressForm.NotifyChange(arg1, arg2);
+                ProgressForm.NotifyChange(rowsRead, rowsTotal);
             }));
         }
 

@@ -114,7 +114,7 @@ namespace ValmeNix.Views.AuxiliaryForms
                 {
                     // Every row gets an explicit true or false here, so the (Boolean) casts in the
                     // count and on OK never meet null.
-                    row.Cells[CK_ColumnName].Value = (SelectedTransactionIDs == null || !SelectedTransactionIDs.Contains((Int32)row.Tag) ? false : true);
+                    row.Cells[CK_ColumnName].Value = SelectedTransactionIDs != null && SelectedTransactionIDs.Contains((Int32)row.Tag);
                 }
             }
             catch (Exception ex)

@@ -190,18 +190,18 @@ namespace ValmeNix.Views.Controls
                 {
                     // The C2 cell holds a ValueP, created in LoadCalcPosition; its numeric value
                     // is passed on as the new weight.
-                    double force = ((ValueBase)((ValueBase)CurrentCell.Value)).value;
+                    double force = ((ValueBase)CurrentCell.Value).value;
                     OnCharacteristicForceChanged(cp.characteristic, force);
                 }
                 else if (CurrentCell.ColumnInfo.Name == "C4")
                 {
-                    Mark m_mark = (Mark)CurrentCell.Value;
+                    Mark mark = (Mark)CurrentCell.Value;
                     // The position keeps a clone, so it does not share the Mark instance held by
                     // the cell.
-                    cp.X_mark = (Mark)m_mark.Clone();
+                    cp.X_mark = (Mark)mark.Clone();
                     // Assigning the C4 grade raises CharacteristicMarked rather than
                     // RecalculateRequired, leaving the caller to decide what follows.
-                    OnCharacteristicMarked(cp.characteristic, m_mark);
+                    OnCharacteristicMarked(cp.characteristic, mark);
                 }
                 else if (CurrentCell.ColumnInfo.Name == "C5")
                 {

@@ -44,8 +44,8 @@ namespace ValmeNix.Views.ToolWindows
             selectedCharacteristicSet = null;
             lvSets.Items.Clear();
 
-                foreach (CharacteristicsSet checkpoint in chManager.CharacteristicsSets)
-                    lvSets.Items.Add(checkpoint);
+                foreach (CharacteristicsSet characteristicsSet in chManager.CharacteristicsSets)
+                    lvSets.Items.Add(characteristicsSet);
 
             ReloadCharacteristic();
         }
@@ -129,12 +129,12 @@ namespace ValmeNix.Views.ToolWindows
             lvSets.BeginEdit();
             int current = this.lvSets.SelectedIndex;
             CharacteristicsSet up = (CharacteristicsSet)this.lvSets.Items[lvSets.SelectedIndex - 1].Value;
-            CharacteristicsSet current1 = (CharacteristicsSet)this.lvSets.SelectedItem.Value;
+            CharacteristicsSet selected = (CharacteristicsSet)this.lvSets.SelectedItem.Value;
             // Swaps the two Index values, whatever gap lies between them. Resort reorders the
             // manager's collection, and the reload rebuilds the list from it.
             int tempIndex = up.Index;
-            up.Index = current1.Index;
-            current1.Index = tempIndex;
+            up.Index = selected.Index;
+            selected.Index = tempIndex;
             chManager.Resort();
             this.ReloadCharacteristicsSet();
             // The reload clears the selection, so the moved set is selected again at its new
@@ -155,10 +155,10 @@ namespace ValmeNix.Views.ToolWindows
             lvSets.BeginEdit();
             int current = this.lvSets.SelectedIndex;
             CharacteristicsSet down = (CharacteristicsSet)this.lvSets.Items[lvSets.SelectedIndex + 1].Value;
-            CharacteristicsSet current1 = (CharacteristicsSet)this.lvSets.SelectedItem.Value;
+            CharacteristicsSet selected = (CharacteristicsSet)this.lvSets.SelectedItem.Value;
             int tempIndex = down.Index;
-            down.Index = current1.Index;
-            current1.Index = tempIndex;
+            down.Index = selected.Index;
+            selected.Index = tempIndex;
             chManager.Resort();
             this.ReloadCharacteristicsSet();
             // The reload clears the selection, so the moved set is selected again at its new
@@ -209,8 +209,8 @@ namespace ValmeNix.Views.ToolWindows
         /// </summary>
         const string dgWeightFormat = "{0:P2}";
 
-        GridViewSummaryItem item1;
-        GridViewSummaryItem item2;
+        GridViewSummaryItem countItem;
+        GridViewSummaryItem weightSumItem;
 
         private void InitializeDataGridColumns()
         {
@@ -243,21 +243,21 @@ namespace ValmeNix.Views.ToolWindows
 
 
             GridViewSummaryRowItem summaryRowItem = new GridViewSummaryRowItem();
-            this.item1 = new Telerik.WinControls.UI.GridViewSummaryItem();
-            this.item2 = new Telerik.WinControls.UI.GridViewSummaryItem();
-            item1.Name = "C1_Count";
-            item1.FieldName = "C1";
-            item1.FormatString = "Ilość cech={0:N0}";
-            item1.Aggregate = Telerik.WinControls.UI.GridAggregateFunction.Count;
+            this.countItem = new Telerik.WinControls.UI.GridViewSummaryItem();
+            this.weightSumItem = new Telerik.WinControls.UI.GridViewSummaryItem();
+            countItem.Name = "C1_Count";
+            countItem.FieldName = "C1";
+            countItem.FormatString = "Ilość cech={0:N0}";
+            countItem.Aggregate = Telerik.WinControls.UI.GridAggregateFunction.Count;
 
-            item2.Name = "C2_Sum";
-            item2.FieldName = "C2";
-            item2.FormatString = "Sum={0:P2}";
-            item2.Aggregate = Telerik.WinControls.UI.GridAggregateFunction.Sum;
+            weightSumItem.Name = "C2_Sum";
+            weightSumItem.FieldName = "C2";
+            weightSumItem.FormatString = "Sum={0:P2}";
+            weightSumItem.Aggregate = Telerik.WinControls.UI.GridAggregateFunction.Sum;
 
 
-            summaryRowItem.Add(item1);
-            summaryRowItem.Add(item2);
+            summaryRowItem.Add(countItem);
+            summaryRowItem.Add(weightSumItem);
 
 
             this.dgvActiveCharacteristics.MasterTemplate.SummaryRowsBottom.Add(summaryRowItem);
@@ -286,7 +286,7 @@ namespace ValmeNix.Views.ToolWindows
             }
         }
 
-        double CHWSum = 0;
+        double characteristicsWeightSum = 0;
         /// <summary>
         /// Stores the weight sum when the grid evaluates the summary, so ViewCellFormatting can
         /// pick the summary cell's colour from it.
@@ -295,7 +295,7 @@ namespace ValmeNix.Views.ToolWindows
         {
             if (e.SummaryItem.Name == "C2_Sum" && e.Value != null)
             {
-                CHWSum = Convert.ToDouble(e.Value);
+                characteristicsWeightSum = Convert.ToDouble(e.Value);
             }
     }
     
@@ -314,7 +314,7 @@ namespace ValmeNix.Views.ToolWindows
         // text, which means it is green only when it prints exactly as "1". For example, 0.25 +
         // 0.75 is green, while 0.5 or 1.2 is red. The count cell, and every other summary cell,
         // stays green.
-        if (e.Column.Equals(dgvActiveCharacteristics.Columns["C2"]) && CHWSum.ToString(System.Globalization.CultureInfo.InvariantCulture) != "1")
+        if (e.Column.Equals(dgvActiveCharacteristics.Columns["C2"]) && characteristicsWeightSum.ToString(System.Globalization.CultureInfo.InvariantCulture) != "1")
                 e.CellElement.ForeColor = Color.Red;
         }
 
@@ -341,7 +341,6 @@ namespace ValmeNix.Views.ToolWindows
             Characteristic ch = (Characteristic)e.Row.Tag;
             if (!e.Column.Equals(dgvActiveCharacteristics.Columns["C2"]))
                 return;
-            string s = Convert.ToString(e.Value);
             // The weight is converted into Force whatever number type the editor commits; a
             // cleared cell gives 0. Changes to the name column are ignored.
             ch.Force = Convert.ToDouble(e.Value);
@@ -366,11 +365,11 @@ namespace ValmeNix.Views.ToolWindows
             }
 
             selectedCharacteristicSet = (CharacteristicsSet)lvSets.SelectedItem.Value;
-            string Name = selectedCharacteristicSet.Name;
+            string setName = selectedCharacteristicSet.Name;
 
-            lbAvailableCharacteristics.Text = string.Format("Cechy dostępne w ramach:\r\n{0}", Name);
-            lbActiveCharacteristics.Text = string.Format("Cechy aktywne w ramach:\r\n{0}", Name);
-            lbSelectedSet.Text = string.Format("Wybrany zestaw cech:   {0}", Name);
+            lbAvailableCharacteristics.Text = string.Format("Cechy dostępne w ramach:\r\n{0}", setName);
+            lbActiveCharacteristics.Text = string.Format("Cechy aktywne w ramach:\r\n{0}", setName);
+            lbSelectedSet.Text = string.Format("Wybrany zestaw cech:   {0}", setName);
             ReloadCharacteristic();
         }
 
@@ -381,7 +380,7 @@ namespace ValmeNix.Views.ToolWindows
             if (selectedCharacteristicSet == null)
                 return;
             // New characteristics start with Index 0, so they appear in the available list.
-            Characteristic ch = new Characteristic(string.Format(NewCharacteristicFormat), 0);
+            Characteristic ch = new Characteristic(NewCharacteristicFormat, 0);
             selectedCharacteristicSet.Characteristics.Add(ch);
             lvCharacteristics.Items.Add(ch);
         }
@@ -538,9 +537,9 @@ namespace ValmeNix.Views.ToolWindows
         {
             // Export copies the file as saved on disk. Edits made in this window are not included
             // until they are saved.
-            string modelsFolder = Path.Combine(ValmeNix.Core.DirectoryManager.Manager.GetSettingsDirectory(), CharacteristicsFileName);
+            string settingsFile = Path.Combine(ValmeNix.Core.DirectoryManager.Manager.GetSettingsDirectory(), CharacteristicsFileName);
 
-            if (!File.Exists(modelsFolder))
+            if (!File.Exists(settingsFile))
             {
                 RadMessageBox.Show("Nie odnaleziono pliku bazy cech. Sprawdź czy plik został utworzony.", "Eksport", MessageBoxButtons.OK, RadMessageIcon.Error);
                 return;
@@ -553,9 +552,8 @@ namespace ValmeNix.Views.ToolWindows
             if (dlg.ShowDialog(this) != DialogResult.OK)
                 return;
 
-            string fileDest = dlg.FileName;
             // Overwrites an existing destination file.
-            File.Copy(modelsFolder, fileDest, true);
+            File.Copy(settingsFile, dlg.FileName, true);
         }
 
         private void ImportAndReplace()
@@ -704,11 +702,11 @@ namespace ValmeNix.Views.ToolWindows
             int nextIndex = chManager.GetNextAvailableIndex();
             // The clone gets its own name and the manager's next index, so it does not share a
             // position with the original.
-            CharacteristicsSet cs2 = (CharacteristicsSet)cs.Clone();
-            cs2.Name = string.Format(NewCharacteristicSetFormat, nextIndex);
-            cs2.Index = nextIndex;
-            chManager.CharacteristicsSets.Add(cs2);
-            lvSets.Items.Add(cs2);
+            CharacteristicsSet copy = (CharacteristicsSet)cs.Clone();
+            copy.Name = string.Format(NewCharacteristicSetFormat, nextIndex);
+            copy.Index = nextIndex;
+            chManager.CharacteristicsSets.Add(copy);
+            lvSets.Items.Add(copy);
         }
 
         private void btCopyCharacteristic_Click(object sender, EventArgs e)
@@ -718,9 +716,8 @@ namespace ValmeNix.Views.ToolWindows
             if (this.lvCharacteristics.SelectedItem == null || selectedCharacteristicSet == null)
                 return;
             Characteristic ch = (Characteristic)this.lvCharacteristics.SelectedItem.Value;
-             string name = string.Format(NewCharacteristicFormat);
             Characteristic ch2 = (Characteristic)ch.Clone();
-            ch2.Name = name;
+            ch2.Name = NewCharacteristicFormat;
             // The copy starts with zero weight. It comes from the available list, so its Index is
             // 0 and it stays available.
             ch2.Force = 0;
