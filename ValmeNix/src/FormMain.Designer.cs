@@ -19,7 +19,7 @@ namespace ValmeNix
                         this.twCompPair = new Telerik.WinControls.UI.Docking.ToolWindow ();
                         this.PRCPanel = new Telerik.WinControls.UI.RadPanel ();
                         this.tlpEvaluationControlContainer = new System.Windows.Forms.TableLayoutPanel ();
-                        this.radLabel1 = new Telerik.WinControls.UI.RadLabel ();
+                        this.lbSelectedTransactions = new Telerik.WinControls.UI.RadLabel ();
                         this.dgvSelectedTransactions = new Telerik.WinControls.UI.RadGridView ();
                         this.rgbPRC_Round = new Telerik.WinControls.UI.RadGroupBox ();
                         this.tbRound_PRC_label = new Telerik.WinControls.UI.RadLabel ();
@@ -85,10 +85,10 @@ namespace ValmeNix
                         this.rtStart = new Telerik.WinControls.UI.RibbonTab ();
                         this.rbgTransactions = new Telerik.WinControls.UI.RadRibbonBarGroup ();
                         this.btImportFromExcel = new Telerik.WinControls.UI.RadButtonElement ();
-                        this.radRibbonBarGroup2 = new Telerik.WinControls.UI.RadRibbonBarGroup ();
+                        this.rbgMethods = new Telerik.WinControls.UI.RadRibbonBarGroup ();
                         this.rbKCSMethod = new Telerik.WinControls.UI.RadRadioButtonElement ();
                         this.rbPRCMethod = new Telerik.WinControls.UI.RadRadioButtonElement ();
-                        this.radRibbonBarGroup3 = new Telerik.WinControls.UI.RadRibbonBarGroup ();
+                        this.rbgCharacteristicsManager = new Telerik.WinControls.UI.RadRibbonBarGroup ();
                         this.btCharacteristicsManager = new Telerik.WinControls.UI.RadButtonElement ();
                         this.rtHelp = new Telerik.WinControls.UI.RibbonTab ();
                         this.rbgHelp = new Telerik.WinControls.UI.RadRibbonBarGroup ();
@@ -111,7 +111,7 @@ namespace ValmeNix
                         this.twCompPair.SuspendLayout ();
                         ((System.ComponentModel.ISupportInitialize) (this.PRCPanel)).BeginInit ();
                         this.PRCPanel.SuspendLayout ();
-                        ((System.ComponentModel.ISupportInitialize) (this.radLabel1)).BeginInit ();
+                        ((System.ComponentModel.ISupportInitialize) (this.lbSelectedTransactions)).BeginInit ();
                         ((System.ComponentModel.ISupportInitialize) (this.dgvSelectedTransactions)).BeginInit ();
                         ((System.ComponentModel.ISupportInitialize) (this.dgvSelectedTransactions.MasterTemplate)).BeginInit ();
                         ((System.ComponentModel.ISupportInitialize) (this.rgbPRC_Round)).BeginInit ();
@@ -317,7 +317,7 @@ namespace ValmeNix
                         // 
                         this.PRCPanel.AutoScroll = true;
                         this.PRCPanel.Controls.Add (this.tlpEvaluationControlContainer);
-                        this.PRCPanel.Controls.Add (this.radLabel1);
+                        this.PRCPanel.Controls.Add (this.lbSelectedTransactions);
                         this.PRCPanel.Controls.Add (this.dgvSelectedTransactions);
                         this.PRCPanel.Controls.Add (this.rgbPRC_Round);
                         this.PRCPanel.Controls.Add (this.rgbPRC_ExpertCoefficient);
@@ -347,18 +347,18 @@ namespace ValmeNix
                         this.tlpEvaluationControlContainer.Size = new System.Drawing.Size (690, 0);
                         this.tlpEvaluationControlContainer.TabIndex = 18;
                         // 
-                        // radLabel1
+                        // lbSelectedTransactions
                         // 
-                        this.radLabel1.Anchor = ((System.Windows.Forms.AnchorStyles) (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        this.lbSelectedTransactions.Anchor = ((System.Windows.Forms.AnchorStyles) (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                                         | System.Windows.Forms.AnchorStyles.Right)));
-                        this.radLabel1.AutoSize = false;
-                        this.radLabel1.Font = new System.Drawing.Font ("Segoe UI", 10F);
-                        this.radLabel1.Location = new System.Drawing.Point (216, 34);
-                        this.radLabel1.Name = "radLabel1";
-                        this.radLabel1.Size = new System.Drawing.Size (690, 18);
-                        this.radLabel1.TabIndex = 17;
-                        this.radLabel1.Text = "Wybrane transakcje";
-                        this.radLabel1.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+                        this.lbSelectedTransactions.AutoSize = false;
+                        this.lbSelectedTransactions.Font = new System.Drawing.Font ("Segoe UI", 10F);
+                        this.lbSelectedTransactions.Location = new System.Drawing.Point (216, 34);
+                        this.lbSelectedTransactions.Name = "lbSelectedTransactions";
+                        this.lbSelectedTransactions.Size = new System.Drawing.Size (690, 18);
+                        this.lbSelectedTransactions.TabIndex = 17;
+                        this.lbSelectedTransactions.Text = "Wybrane transakcje";
+                        this.lbSelectedTransactions.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                         // 
                         // dgvSelectedTransactions
                         // 
@@ -1074,8 +1074,8 @@ namespace ValmeNix
                         this.rtStart.IsSelected = true;
                         this.rtStart.Items.AddRange (new Telerik.WinControls.RadItem [] {
                                                                                                this.rbgTransactions,
-                                                                                               this.radRibbonBarGroup2,
-                                                                                               this.radRibbonBarGroup3});
+                                                                                               this.rbgMethods,
+                                                                                               this.rbgCharacteristicsManager});
                         this.rtStart.Name = "rtStart";
                         this.rtStart.NumberOfColors = 4;
                         this.rtStart.Text = "Start";
@@ -1108,17 +1108,17 @@ namespace ValmeNix
                         this.btImportFromExcel.Visibility = Telerik.WinControls.ElementVisibility.Visible;
                         this.btImportFromExcel.Click += new System.EventHandler (this.btImportFromExcel_Click);
                         // 
-                        // radRibbonBarGroup2
+                        // rbgMethods
                         // 
-                        this.radRibbonBarGroup2.AccessibleDescription = "Metody wyceny";
-                        this.radRibbonBarGroup2.AccessibleName = "Metody wyceny";
-                        this.radRibbonBarGroup2.Items.AddRange (new Telerik.WinControls.RadItem [] {
+                        this.rbgMethods.AccessibleDescription = "Metody wyceny";
+                        this.rbgMethods.AccessibleName = "Metody wyceny";
+                        this.rbgMethods.Items.AddRange (new Telerik.WinControls.RadItem [] {
                                                                                                          this.rbKCSMethod,
                                                                                                          this.rbPRCMethod});
-                        this.radRibbonBarGroup2.Name = "radRibbonBarGroup2";
-                        this.radRibbonBarGroup2.Orientation = System.Windows.Forms.Orientation.Vertical;
-                        this.radRibbonBarGroup2.Text = "Metody wyceny";
-                        this.radRibbonBarGroup2.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+                        this.rbgMethods.Name = "rbgMethods";
+                        this.rbgMethods.Orientation = System.Windows.Forms.Orientation.Vertical;
+                        this.rbgMethods.Text = "Metody wyceny";
+                        this.rbgMethods.Visibility = Telerik.WinControls.ElementVisibility.Visible;
                         // 
                         // rbKCSMethod
                         // 
@@ -1144,15 +1144,15 @@ namespace ValmeNix
                         this.rbPRCMethod.Visibility = Telerik.WinControls.ElementVisibility.Visible;
                         this.rbPRCMethod.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler (this.rbPRCMethod_ToggleStateChanged);
                         // 
-                        // radRibbonBarGroup3
+                        // rbgCharacteristicsManager
                         // 
-                        this.radRibbonBarGroup3.AccessibleDescription = "Menadżer cech";
-                        this.radRibbonBarGroup3.AccessibleName = "Menadżer cech";
-                        this.radRibbonBarGroup3.Items.AddRange (new Telerik.WinControls.RadItem [] {
+                        this.rbgCharacteristicsManager.AccessibleDescription = "Menadżer cech";
+                        this.rbgCharacteristicsManager.AccessibleName = "Menadżer cech";
+                        this.rbgCharacteristicsManager.Items.AddRange (new Telerik.WinControls.RadItem [] {
                                                                                                          this.btCharacteristicsManager});
-                        this.radRibbonBarGroup3.Name = "radRibbonBarGroup3";
-                        this.radRibbonBarGroup3.Text = "Menadżer cech";
-                        this.radRibbonBarGroup3.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+                        this.rbgCharacteristicsManager.Name = "rbgCharacteristicsManager";
+                        this.rbgCharacteristicsManager.Text = "Menadżer cech";
+                        this.rbgCharacteristicsManager.Visibility = Telerik.WinControls.ElementVisibility.Visible;
                         // 
                         // btCharacteristicsManager
                         // 
@@ -1343,7 +1343,7 @@ namespace ValmeNix
                         ((System.ComponentModel.ISupportInitialize) (this.PRCPanel)).EndInit ();
                         this.PRCPanel.ResumeLayout (false);
                         this.PRCPanel.PerformLayout ();
-                        ((System.ComponentModel.ISupportInitialize) (this.radLabel1)).EndInit ();
+                        ((System.ComponentModel.ISupportInitialize) (this.lbSelectedTransactions)).EndInit ();
                         ((System.ComponentModel.ISupportInitialize) (this.dgvSelectedTransactions.MasterTemplate)).EndInit ();
                         ((System.ComponentModel.ISupportInitialize) (this.dgvSelectedTransactions)).EndInit ();
                         ((System.ComponentModel.ISupportInitialize) (this.rgbPRC_Round)).EndInit ();

@@ -27,8 +27,8 @@ namespace ValmeNix
         private RadRibbonBarGroup rbgTrend;
         private RadRibbonBarGroup radRibbonBarGroup1;
         private RibbonTab rtHelp;
-        private RadRibbonBarGroup radRibbonBarGroup2;
-        private RadRibbonBarGroup radRibbonBarGroup3;
+        private RadRibbonBarGroup rbgMethods;
+        private RadRibbonBarGroup rbgCharacteristicsManager;
         private RadButtonElement btCharacteristicsManager;
         private RadSplitContainer radSplitContainer1;
         private DocumentContainer documentContainer1;
@@ -127,7 +127,7 @@ namespace ValmeNix
         private Telerik.WinControls.UI.RadLabel tbPRC_KCoefficient_label;
         private Telerik.WinControls.UI.RadSpinEditor tbPRC_KCoefficient;
         private Telerik.WinControls.UI.RadGridView dgvSelectedTransactions;
-        private Telerik.WinControls.UI.RadLabel radLabel1;
+        private Telerik.WinControls.UI.RadLabel lbSelectedTransactions;
         private System.Windows.Forms.TableLayoutPanel tlpEvaluationControlContainer;
         /// <summary>
         /// These status-strip labels show warnings about prices and about the sum of characteristic
