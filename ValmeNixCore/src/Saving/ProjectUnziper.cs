@@ -253,9 +253,7 @@ namespace ValmeNix.Core.Saving
                 {
                     foreach (ZipPackageEntry entry in zipPackage.ZipPackageEntries)
                     {
-                        if (!Path.GetFullPath(Path.Combine(targetPath, entry.FileNameInZip)).StartsWith(Path.GetFullPath(targetPath) + Path.DirectorySeparatorChar))
-                            throw new IOException("Entry outside the project folder: " + entry.FileNameInZip);
-                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
+                        using (FileStream outputStream = new FileStream(GetEntryPath(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
                         using (Stream inputStream = entry.OpenInputStream())
                         {
                             inputStream.CopyTo(outputStream);
@@ -362,9 +360,7 @@ namespace ValmeNix.Core.Saving
                 {
                     foreach (ZipPackageEntry entry in zipPackage.ZipPackageEntries)
                     {
-                        if (!Path.GetFullPath(Path.Combine(targetPath, entry.FileNameInZip)).StartsWith(Path.GetFullPath(targetPath) + Path.DirectorySeparatorChar))
-                            throw new IOException("Entry outside the project folder: " + entry.FileNameInZip);
-                        using (FileStream outputStream = new FileStream(Path.Combine(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
+                        using (FileStream outputStream = new FileStream(GetEntryPath(targetPath, entry.FileNameInZip), FileMode.OpenOrCreate))
                         using (Stream inputStream = entry.OpenInputStream())
                         {
                             inputStream.CopyTo(outputStream);

@@ -69,6 +69,18 @@ namespace ValmeNix.Core.Saving
         }
 
         /// <summary>
+        /// Metoda zwracajaca sciezke wpisu archiwum w folderze docelowym; wpis spoza tego folderu
+        /// rzuca IOException
+        /// </summary>
+        internal string GetEntryPath(string targetPath, string entryName)
+        {
+            string entryPath = Path.Combine(targetPath, entryName);
+            if (!Path.GetFullPath(entryPath).StartsWith(Path.GetFullPath(targetPath) + Path.DirectorySeparatorChar))
+                throw new IOException("Entry outside the project folder: " + entryName);
+            return entryPath;
+        }
+
+        /// <summary>
         /// Metoda sluzaca do usuniecia folderu z plikami wszystki i jego zawartosci
         /// </summary>
         /// <param name="dirPath"></param>
